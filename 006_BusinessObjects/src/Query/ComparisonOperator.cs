@@ -1,0 +1,15 @@
+namespace BusinessObjects.Query {
+    using System.Xml.Serialization;
+
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://query.businessobjects.com/2005")]
+    public enum ComparisonOperator {
+        
+        /// <remarks/>
+        All,
+        
+        /// <remarks/>
+        Any,
+    }
+}

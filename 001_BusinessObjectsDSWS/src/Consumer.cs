@@ -111,20 +111,7 @@ namespace BusinessObjects.DSWS
 
                 m_objConnection = objConnection;
                 m_objConnectionState = objConnectionState;
-                Trace.WriteLineIf(s_objTraceSwitch.TraceVerbose, m_objConnectionState.SessionID, strWebServiceMethod + " URL " + m_objConnection.URL);
-                var objStub = CreateStub();
-                objStub.Timeout = m_objConnection.TimeOut * 1000;
-                Trace.WriteLineIf(s_objTraceSwitch.TraceVerbose, m_objConnectionState.SessionID, strWebServiceMethod + " TimeOut" + objStub.Timeout);
-                // Stubs built from the same state object share one cookie container, so session
-                // cookies flow between them.
-                objStub.CookieContainer = m_objConnectionState.CookieContainer;
-                if (objConnection.Credentials != null)
-                    objStub.Credentials = objConnection.Credentials;
-                if (objConnection.Proxy != null)
-                    objStub.Proxy = objConnection.Proxy;
-                if (objConnection.X509Certificate != null)
-                    objStub.ClientCertificates.Add(objConnection.X509Certificate);
-                SaveStub(objStub);
+                BuildStub(strWebServiceMethod);
             }
             catch (Exception e)
             {
@@ -133,10 +120,30 @@ namespace BusinessObjects.DSWS
             }
         }
 
+        private void BuildStub(string strWebServiceMethod)
+        {
+            var objConnection = m_objConnection;
+            Trace.WriteLineIf(s_objTraceSwitch.TraceVerbose, m_objConnectionState.SessionID, strWebServiceMethod + " URL " + m_objConnection.URL);
+            var objStub = CreateStub();
+            objStub.Timeout = m_objConnection.TimeOut * 1000;
+            Trace.WriteLineIf(s_objTraceSwitch.TraceVerbose, m_objConnectionState.SessionID, strWebServiceMethod + " TimeOut" + objStub.Timeout);
+            // Stubs built from the same state object share one cookie container, so session
+            // cookies flow between them.
+            objStub.CookieContainer = m_objConnectionState.CookieContainer;
+            if (objConnection.Credentials != null)
+                objStub.Credentials = objConnection.Credentials;
+            if (objConnection.Proxy != null)
+                objStub.Proxy = objConnection.Proxy;
+            if (objConnection.X509Certificate != null)
+                objStub.ClientCertificates.Add(objConnection.X509Certificate);
+            SaveStub(objStub);
+        }
+
         protected Consumer(SerializationInfo info, StreamingContext context)
         {
             m_objConnection = new Connection(info, context);
             m_objConnectionState = new ConnectionState(info, context);
+            BuildStub("consumer.dsws.businessobjects.com/constructor");
         }
 
         /// <summary>

@@ -3,8 +3,8 @@ namespace BusinessObjects.DSWS.BICatalog
     #region API
 
     /// <summary>
-    /// The class is marked serializable and has the deserialization constructor below. That
-    /// constructor does not set the stub field, which is filled only through SaveStub.
+    /// The class is marked serializable and has the deserialization constructor below. The stub
+    /// field is filled only through SaveStub, which the base constructors call.
     /// </summary>
     [System.Serializable]
     public class BICatalog : BusinessObjects.DSWS.Consumer

@@ -1279,8 +1279,7 @@ namespace BusinessObjects.DSWS.BIPlatform
 
         #region Serialization constructors
         /// <summary>
-        /// Only the base constructor runs. m_objConsumerBIPlatform is not set here and stays null
-        /// unless SaveStub is called during base deserialization.
+        /// Only the base constructor runs; it sets m_objConsumerBIPlatform through SaveStub.
         /// </summary>
         public BIPlatform(SerializationInfo info, StreamingContext context)
 			: base (info, context)

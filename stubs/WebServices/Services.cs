@@ -1,0 +1,30 @@
+// Stand-in of the BI server: which proxy class of the SDK each service path serves, and its handler.
+using System;
+
+namespace StandIn.WebServices
+{
+    static class Services
+    {
+        /// <summary>The WSType of each service as GetInstance names it, and its path under the listener.</summary>
+        public static readonly string[][] Resources =
+        {
+            new[] { "Session", "session" },
+            new[] { "BIPlatform", "biplatform" },
+            new[] { "BICatalog", "bicatalog" },
+            new[] { "Publish", "publish" },
+            new[] { "LiveOffice", "liveoffice" },
+            new[] { "QueryService", "queryservice" },
+            new[] { "ReportEngine", "reportengine" },
+        };
+
+        public static void Register(SoapHost host)
+        {
+            host.Add("session", Proxy(typeof(BusinessObjects.DSWS.Session.Session), "ConsumerSession"), new SessionService(host.Store));
+        }
+
+        static Type Proxy(Type consumer, string name)
+        {
+            return consumer.Assembly.GetType(consumer.Namespace + "." + name, true);
+        }
+    }
+}

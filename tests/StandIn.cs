@@ -1,0 +1,32 @@
+using System.Net;
+using System.Net.Sockets;
+using BusinessObjects.DSWS;
+using BusinessObjects.DSWS.Session;
+using StandIn.WebServices;
+
+namespace DSWS.Tests
+{
+    /// <summary>Starts the BI server stand-in in-process on a free loopback port.</summary>
+    static class StandIn
+    {
+        public const string Admin = "Administrator", Password = "secret";
+
+        public static SoapHost Start()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var host = new SoapHost(port, new Store(Admin, Password));
+            host.Start();
+            return host;
+        }
+
+        public static Session Login(SoapHost host, string user = Admin, string password = Password)
+        {
+            var session = new Session(new Connection(host.BaseUrl + "session"));
+            session.Login(new EnterpriseCredential { Login = user, Password = password, Locale = "en-US", TimeZone = "UTC" });
+            return session;
+        }
+    }
+}

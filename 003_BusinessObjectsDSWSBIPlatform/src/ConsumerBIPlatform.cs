@@ -100,7 +100,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// back.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/Create", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        public void Create(string SessionID, BusinessObjects.DSWS.BIPlatform.Desktop.InfoObjects InfoObjects, CreateOptions Options) {
+        public void Create(string SessionID, BusinessObjects.DSWS.BIPlatform.Desktop.InfoObjects InfoObjects, [System.Xml.Serialization.XmlElementAttribute("CreateOptions")] CreateOptions Options) {
             this.Invoke("Create", new object[] {
                         SessionID,
                         InfoObjects,
@@ -292,7 +292,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/StartExport", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("DownloadID")]
-        public string StartExport(string SessionID, string Path, ExportOptions Options) {
+        public string StartExport(string SessionID, string Path, [System.Xml.Serialization.XmlElementAttribute("ExportOptions")] ExportOptions Options) {
             object[] results = this.Invoke("StartExport", new object[] {
                         SessionID,
                         Path,
@@ -449,7 +449,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/FinishUploadWithObject", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("UploadStatus")]
-        public UploadStatus FinishUploadWithObject(string SessionID, string UploadID, string FileName, BusinessObjects.DSWS.BIPlatform.Desktop.InfoObjects InfoObjects, CreateOptions Options) {
+        public UploadStatus FinishUploadWithObject(string SessionID, string UploadID, string FileName, BusinessObjects.DSWS.BIPlatform.Desktop.InfoObjects InfoObjects, [System.Xml.Serialization.XmlElementAttribute("CreateOptions")] CreateOptions Options) {
             object[] results = this.Invoke("FinishUploadWithObject", new object[] {
                         SessionID,
                         UploadID,
@@ -479,7 +479,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/FinishImportUpload", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("UploadStatus")]
-        public UploadStatus FinishImportUpload(string SessionID, string UploadID, string DestinationFolderCUID, ImportOptions Options) {
+        public UploadStatus FinishImportUpload(string SessionID, string UploadID, string DestinationFolderCUID, [System.Xml.Serialization.XmlElementAttribute("ImportOptions")] ImportOptions Options) {
             object[] results = this.Invoke("FinishImportUpload", new object[] {
                         SessionID,
                         UploadID,
@@ -678,7 +678,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/GetPluginInfo", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
         [return: System.Xml.Serialization.XmlArrayAttribute("PluginInfos")]
-        public BusinessObjects.DSWS.BIPlatform.Desktop.PluginInfo[] GetPluginInfo(string SessionID, [System.Xml.Serialization.XmlElementAttribute("ObjectKind")] string[] ObjectKind, GetPluginInfoOptions Options) {
+        public BusinessObjects.DSWS.BIPlatform.Desktop.PluginInfo[] GetPluginInfo(string SessionID, [System.Xml.Serialization.XmlElementAttribute("ObjectKind")] string[] ObjectKind, [System.Xml.Serialization.XmlElementAttribute("GetPluginInfoOptions")] GetPluginInfoOptions Options) {
             object[] results = this.Invoke("GetPluginInfo", new object[] {
                         SessionID,
                         ObjectKind,
@@ -799,7 +799,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// WebException on this side, whatever value was passed here.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/ManageServer", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        [return: System.Xml.Serialization.XmlElementAttribute("success")]
         public bool ManageServer(string SessionID, string ServerCUID, ServerCommand Operation, int Timeout, string Username, string Password) {
             object[] results = this.Invoke("ManageServer", new object[] {
                         SessionID,
@@ -830,7 +830,7 @@ namespace BusinessObjects.DSWS.BIPlatform
         /// The server is identified by a ServerPath here, whereas ManageServer takes a ServerCUID.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/GetServerMetrics", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        [return: System.Xml.Serialization.XmlElementAttribute("ServerMetrics")]
         public ServerMetrics GetServerMetrics(string SessionID, string ServerPath) {
             object[] results = this.Invoke("GetServerMetrics", new object[] {
                         SessionID,
@@ -1014,10 +1014,10 @@ namespace BusinessObjects.DSWS.BIPlatform
 
         /// <summary>
         /// GetKnownRights takes only the object CUID, not a principal. Each entry is read from a
-        /// repeated "result" element.
+        /// repeated "RightInfo" element.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/GetKnownRights", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        [return: System.Xml.Serialization.XmlElementAttribute("RightInfo")]
         public RightInfo[] GetKnownRights(string SessionID, string ObjectCUID) {
             object[] results = this.Invoke("GetKnownRights", new object[] {
                         SessionID,
@@ -1062,10 +1062,10 @@ namespace BusinessObjects.DSWS.BIPlatform
         }
 
         /// <summary>
-        /// SessionID is the only element sent. Properties come back as repeated "result" elements.
+        /// SessionID is the only element sent. Properties come back as repeated "SystemProperty" elements.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/GetSystemInfoProperties", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        [return: System.Xml.Serialization.XmlElementAttribute("SystemProperty")]
         public SystemProperty[] GetSystemInfoProperties(string SessionID) {
             object[] results = this.Invoke("GetSystemInfoProperties", new object[] {
                         SessionID});
@@ -1083,10 +1083,10 @@ namespace BusinessObjects.DSWS.BIPlatform
         }
 
         /// <summary>
-        /// The bool is read from "result".
+        /// The bool is read from "success".
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://biplatform.dsws.businessobjects.com/2007/06/01/TriggerEvent", RequestNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", ResponseNamespace="http://biplatform.dsws.businessobjects.com/2007/06/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        [return: System.Xml.Serialization.XmlElementAttribute("success")]
         public bool TriggerEvent(string SessionID, string EventID) {
             object[] results = this.Invoke("TriggerEvent", new object[] {
                         SessionID,

@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Xml;
-using BusinessObjects.DSWS.Security;
-using BusinessObjects.DSWS.Infoview;
 using BusinessObjects.DSWS.BIPlatform.Desktop;
 
 
@@ -915,9 +913,6 @@ namespace BusinessObjects.DSWS.BIPlatform.Desktop {
 	}
 
 
-	/// <summary>
-	/// TextFormatCharacterSeparated is included here, but its class is declared outside this code.
-	/// </summary>
 	[XmlInclude(typeof(TextFormatCharacterSeparated))]
 	[XmlType(Namespace="http://enterprise.businessobjects.com/3.0/crystalreport")]
 	[XmlInclude(typeof(TextFormatTabSeparated))]
@@ -960,5 +955,10 @@ namespace BusinessObjects.DSWS.BIPlatform.Desktop {
 
 		[XmlIgnore]
 		public bool SameDateFormatSpecified;
+	}
+
+
+	[XmlType(Namespace="http://enterprise.businessobjects.com/3.0/crystalreport")]
+	public class TextFormatCharacterSeparated : TextFormatSeparated {	
 	}
 }

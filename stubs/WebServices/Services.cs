@@ -20,6 +20,7 @@ namespace StandIn.WebServices
         public static void Register(SoapHost host)
         {
             host.Add("session", Proxy(typeof(BusinessObjects.DSWS.Session.Session), "ConsumerSession"), new SessionService(host.Store));
+            host.Add("biplatform", Proxy(typeof(BusinessObjects.DSWS.BIPlatform.BIPlatform), "ConsumerBIPlatform"), new BIPlatformService(host.Store));
         }
 
         static Type Proxy(Type consumer, string name)

@@ -30,6 +30,7 @@ namespace StandIn.WebServices
 
         class Operation
         {
+            public string Action;
             public MethodInfo Proxy;
             public XmlSerializer Request, Response;
             public object Handler;
@@ -52,21 +53,44 @@ namespace StandIn.WebServices
             Services.Register(this);
         }
 
+        static readonly Dictionary<Type, List<Operation>> s_proxies = new Dictionary<Type, List<Operation>>();
+
         /// <summary>Serves the proxy class's operations at BaseUrl + path, answered by the handler's methods of the same name.</summary>
         public void Add(string path, Type proxy, object handler)
         {
+            List<Operation> templates;
+            lock (s_proxies)
+            {
+                if (!s_proxies.TryGetValue(proxy, out templates))
+                    s_proxies[proxy] = templates = Import(proxy);
+            }
             var operations = new Dictionary<string, Operation>();
+            foreach (var t in templates)
+            {
+                var target = handler.GetType().GetMethods().FirstOrDefault(m => m.Name == t.Proxy.Name && m.GetParameters().Length == t.Proxy.GetParameters().Length);
+                operations[t.Action] = new Operation { Action = t.Action, Proxy = t.Proxy, Request = t.Request, Response = t.Response, Handler = handler, Target = target };
+            }
+            m_services["/dsws/services/" + path] = operations;
+        }
+
+        static List<Operation> Import(Type proxy)
+        {
+            var operations = new List<Operation>();
             string bindingNs = proxy.GetCustomAttribute<WebServiceBindingAttribute>().Namespace;
             foreach (var method in proxy.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
             {
                 var attribute = method.GetCustomAttribute<SoapDocumentMethodAttribute>();
                 if (attribute == null) continue;
-                var target = handler.GetType().GetMethods().FirstOrDefault(m => m.Name == method.Name && m.GetParameters().Length == method.GetParameters().Length);
                 var mappings = Mappings(method, attribute, bindingNs);
-                var serializers = XmlSerializer.FromMappings(mappings);
-                operations[attribute.Action] = new Operation { Proxy = method, Request = serializers[0], Response = serializers[1], Handler = handler, Target = target };
+                operations.Add(new Operation
+                {
+                    Action = attribute.Action,
+                    Proxy = method,
+                    Request = XmlSerializer.FromMappings(new[] { mappings[0] })[0],
+                    Response = XmlSerializer.FromMappings(new[] { mappings[1] })[0],
+                });
             }
-            m_services["/dsws/services/" + path] = operations;
+            return operations;
         }
 
         static XmlMapping[] Mappings(MethodInfo method, SoapDocumentMethodAttribute attribute, string bindingNs)

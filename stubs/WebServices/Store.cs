@@ -31,11 +31,13 @@ namespace StandIn.WebServices
         public readonly Dictionary<string, Account> Tokens = new Dictionary<string, Account>();
         public readonly Dictionary<string, Account> SerializedSessions = new Dictionary<string, Account>();
         public readonly Dictionary<string, object> Dictionaries = new Dictionary<string, object>();
+        public readonly Repository Repository;
 
         int m_lastId = 100;
 
         public Store(string user, string password)
         {
+            Repository = new Repository(this);
             AddUser(user, password);
         }
 
@@ -43,10 +45,13 @@ namespace StandIn.WebServices
 
         public string NewCuid() { return "A" + Guid.NewGuid().ToString("N").Substring(0, 22); }
 
-        public Account AddUser(string name, string password)
+        /// <summary>An account the session service accepts, with its User object in the repository.</summary>
+        public Account AddUser(string name, string password, string cuid = null)
         {
-            var account = new Account { Name = name, Password = password ?? "", CUID = NewCuid(), ID = NextId() };
+            var account = new Account { Name = name, Password = password ?? "", CUID = cuid ?? NewCuid(), ID = NextId() };
             Users[name] = account;
+            if (!Repository.Objects.ContainsKey(account.CUID))
+                Repository.Add(new BusinessObjects.DSWS.BIPlatform.Desktop.User { Name = name, CUID = account.CUID, ID = account.ID, IDSpecified = true }, BusinessObjects.DSWS.BIPlatform.Constants.FixedCUIDs.SystemObject.USERS, name);
             return account;
         }
 

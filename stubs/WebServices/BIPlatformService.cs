@@ -145,7 +145,7 @@ namespace StandIn.WebServices
             User(SessionID);
             var instances = m_repository.Resolve(SourceObjectPath)
                 .SelectMany(o => new[] { o }.Concat(m_repository.Descendants(o.CUID)))
-                .Where(o => o.Instance && Matches(o, Criteria)).ToList();
+                .Distinct().Where(o => o.Instance && Matches(o, Criteria)).ToList();
             foreach (var o in instances) m_repository.Remove(o);
             return instances.Count;
         }

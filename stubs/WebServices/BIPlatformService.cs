@@ -153,7 +153,7 @@ namespace StandIn.WebServices
         bool Matches(InfoObject o, DeletionCriteria c)
         {
             if (c == null) return true;
-            long size = m_repository.Files.TryGetValue(o.CUID, out var files) ? files.Sum(f => (long)f.Length) : 0;
+            long size = m_repository.Size(o);
             if (c.MaxSizeSpecified && size > c.MaxSize) return false;
             if (c.MinSizeSpecified && size < c.MinSize) return false;
             if (c.Owner != null && c.Owner != o.Owner) return false;
@@ -450,7 +450,7 @@ namespace StandIn.WebServices
 
         // ---- rights and limits ----
 
-        static string Key(string objectCuid, string principal, string id) { return objectCuid + "|" + principal + "|" + id; }
+        static string Key(string objectCuid, string principal, string id) { return Repository.Key(objectCuid, principal, id); }
 
         public void SetRights(string SessionID, string ObjectCUID, string principalID, Right[] RightIDs, RightValue[] RightValues)
         {
@@ -465,12 +465,7 @@ namespace StandIn.WebServices
             }
         }
 
-        /// <summary>A right is granted unless it was denied; the owner of an object holds every right.</summary>
-        public bool Granted(string objectCuid, string principal, string rightId)
-        {
-            if (m_repository.Rights.TryGetValue(Key(objectCuid, principal, rightId), out bool granted)) return granted;
-            return true;
-        }
+        bool Granted(string objectCuid, string principal, string rightId) { return m_repository.Granted(objectCuid, principal, rightId); }
 
         public Right[] CheckRights(string SessionID, string ObjectCUID, string PrincipalID, Right[] Rights)
         {
@@ -589,10 +584,10 @@ namespace StandIn.WebServices
         public PluginInfo[] GetPluginInfo(string SessionID, string[] ObjectKind, GetPluginInfoOptions Options)
         {
             User(SessionID);
-            var kinds = typeof(InfoObject).Assembly.GetTypes().Where(t => typeof(InfoObject).IsAssignableFrom(t)).ToDictionary(t => t.Name, StringComparer.OrdinalIgnoreCase);
             return (ObjectKind ?? new string[0]).Select(k =>
             {
-                if (!kinds.TryGetValue(k, out var type)) throw new Fault("00218", "No plug-in for " + k);
+                var type = Repository.KindType(k);
+                if (type == null) throw new Fault("00218", "No plug-in for " + k);
                 return new PluginInfo
                 {
                     Kind = type.Name,

@@ -58,6 +58,27 @@ namespace StandIn.WebServices
             return o;
         }
 
+        public static string Key(string objectCuid, string principal, string id) { return objectCuid + "|" + principal + "|" + id; }
+
+        /// <summary>A right is granted unless it was denied to that principal on that object.</summary>
+        public bool Granted(string objectCuid, string principal, string rightId)
+        {
+            bool granted;
+            return !Rights.TryGetValue(Key(objectCuid, principal, rightId), out granted) || granted;
+        }
+
+        /// <summary>The kind of InfoObject of that name, as publishing and plug-in info name them.</summary>
+        public static Type KindType(string kind)
+        {
+            return typeof(InfoObject).Assembly.GetTypes().FirstOrDefault(t => typeof(InfoObject).IsAssignableFrom(t) && string.Equals(t.Name, kind, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public long Size(InfoObject o)
+        {
+            List<byte[]> files;
+            return Files.TryGetValue(o.CUID, out files) ? files.Sum(f => (long)f.Length) : 0;
+        }
+
         public InfoObject Get(string cuid)
         {
             InfoObject o;

@@ -21,6 +21,8 @@ namespace StandIn.WebServices
         {
             host.Add("session", Proxy(typeof(BusinessObjects.DSWS.Session.Session), "ConsumerSession"), new SessionService(host.Store));
             host.Add("biplatform", Proxy(typeof(BusinessObjects.DSWS.BIPlatform.BIPlatform), "ConsumerBIPlatform"), new BIPlatformService(host.Store));
+            host.Add("bicatalog", Proxy(typeof(BusinessObjects.DSWS.BICatalog.BICatalog), "ConsumerBICatalog"), new CatalogService(host.Store));
+            host.Add("publish", Proxy(typeof(BusinessObjects.DSWS.Publish.Publish), "ConsumerPublish"), new PublishService(host.Store));
         }
 
         static Type Proxy(Type consumer, string name)

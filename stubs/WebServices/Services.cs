@@ -23,6 +23,7 @@ namespace StandIn.WebServices
             host.Add("biplatform", Proxy(typeof(BusinessObjects.DSWS.BIPlatform.BIPlatform), "ConsumerBIPlatform"), new BIPlatformService(host.Store));
             host.Add("bicatalog", Proxy(typeof(BusinessObjects.DSWS.BICatalog.BICatalog), "ConsumerBICatalog"), new CatalogService(host.Store));
             host.Add("publish", Proxy(typeof(BusinessObjects.DSWS.Publish.Publish), "ConsumerPublish"), new PublishService(host.Store));
+            host.Add("liveoffice", Proxy(typeof(BusinessObjects.DSWS.LiveOffice.LiveOffice), "ConsumerLiveOffice"), new LiveOfficeService(host.Store));
         }
 
         static Type Proxy(Type consumer, string name)

@@ -23,6 +23,9 @@ namespace StandIn.WebServices
             host.Add("biplatform", Proxy(typeof(BusinessObjects.DSWS.BIPlatform.BIPlatform), "ConsumerBIPlatform"), new BIPlatformService(host.Store));
             host.Add("bicatalog", Proxy(typeof(BusinessObjects.DSWS.BICatalog.BICatalog), "ConsumerBICatalog"), new CatalogService(host.Store));
             host.Add("publish", Proxy(typeof(BusinessObjects.DSWS.Publish.Publish), "ConsumerPublish"), new PublishService(host.Store));
+            var documents = new Documents(host.Store);
+            host.Add("queryservice", Proxy(typeof(BusinessObjects.DSWS.QueryService.QueryService), "ConsumerQueryService"), new DataProviderService(host.Store, documents));
+            host.Add("reportengine", Proxy(typeof(BusinessObjects.DSWS.ReportEngine.ReportEngine), "ConsumerReportEngine"), new ReportEngineService(host.Store, documents));
             host.Add("liveoffice", Proxy(typeof(BusinessObjects.DSWS.LiveOffice.LiveOffice), "ConsumerLiveOffice"), new LiveOfficeService(host.Store));
         }
 

@@ -10,18 +10,11 @@ using Xunit;
 namespace DSWS.Tests
 {
     /// <summary>The platform service's repository jobs, through BIPlatform against the stand-in.</summary>
-    public class BIPlatformServiceTests : IDisposable
+    public class BIPlatformServiceTests : StandInTest
     {
-        readonly SoapHost m_host = StandIn.Start();
         readonly BIPlatform m_platform;
 
-        public BIPlatformServiceTests()
-        {
-            var session = StandIn.Login(m_host);
-            m_platform = BIPlatform.GetInstance(session, session.GetAssociatedServicesURL("BIPlatform")[0]);
-        }
-
-        public void Dispose() { m_host.Dispose(); }
+        public BIPlatformServiceTests() { m_platform = BIPlatform.GetInstance(Session, Url("BIPlatform")); }
 
         static InfoObjects Of(params InfoObject[] objects) { return new InfoObjects { InfoObject = objects }; }
 
@@ -140,7 +133,7 @@ namespace DSWS.Tests
         public void CreatedUserCanLogIn()
         {
             m_platform.Create(Of(new User { Name = "ann", Password = "pw1", ParentCUID = FixedCUIDs.SystemObject.USERS }), null);
-            var info = StandIn.Login(m_host, "ann", "pw1").GetSessionInfo();
+            var info = StandIn.Login(Host, "ann", "pw1").GetSessionInfo();
             Assert.Equal("ann", m_platform.Get(Cuid(info.UserCUID), null).InfoObjects.InfoObject.Single().Name);
         }
     }

@@ -12,18 +12,11 @@ using Xunit;
 namespace DSWS.Tests
 {
     /// <summary>The platform service's transfer, subscription, security and admin jobs.</summary>
-    public class BIPlatformTransferTests : IDisposable
+    public class BIPlatformTransferTests : StandInTest
     {
-        readonly SoapHost m_host = StandIn.Start();
         readonly BIPlatform m_platform;
 
-        public BIPlatformTransferTests()
-        {
-            var session = StandIn.Login(m_host);
-            m_platform = BIPlatform.GetInstance(session, session.GetAssociatedServicesURL("BIPlatform")[0]);
-        }
-
-        public void Dispose() { m_host.Dispose(); }
+        public BIPlatformTransferTests() { m_platform = BIPlatform.GetInstance(Session, Url("BIPlatform")); }
 
         InfoObject Make(InfoObject o, string parent = null)
         {
@@ -139,7 +132,7 @@ namespace DSWS.Tests
             string me = m_platform.Get(BIPlatformServiceTests.Cuid(FixedCUIDs.SystemObject.USERS) + "/*", null).InfoObjects.InfoObject.Single().CUID;
             Assert.False(m_platform.ChangeUserPassword(me, "wrong", "x"));
             Assert.True(m_platform.ChangeUserPassword(me, StandIn.Password, "changed"));
-            StandIn.Login(m_host, StandIn.Admin, "changed");
+            StandIn.Login(Host, StandIn.Admin, "changed");
         }
 
         [Fact]

@@ -13,26 +13,21 @@ using Desktop = BusinessObjects.DSWS.BIPlatform.Desktop;
 namespace DSWS.Tests
 {
     /// <summary>Publishing documents and reading them back through the catalog.</summary>
-    public class CatalogPublishTests : IDisposable
+    public class CatalogPublishTests : StandInTest
     {
         const string Root = "ASHnC0S_Pw5LhKFbZ.iA_j4";
-        readonly SoapHost m_host = StandIn.Start();
-        readonly Session m_session;
         readonly Publish m_publish;
         readonly BICatalog m_catalog;
 
         public CatalogPublishTests()
         {
-            m_session = StandIn.Login(m_host);
-            m_publish = Publish.GetInstance(m_session, m_session.GetAssociatedServicesURL("Publish")[0]);
-            m_catalog = BICatalog.GetInstance(m_session, m_session.GetAssociatedServicesURL("BICatalog")[0]);
+            m_publish = Publish.GetInstance(Session, Url("Publish"));
+            m_catalog = BICatalog.GetInstance(Session, Url("BICatalog"));
         }
-
-        public void Dispose() { m_host.Dispose(); }
 
         string Folder(string name, string parent = Root)
         {
-            var platform = BIPlatform.GetInstance(m_session, m_session.GetAssociatedServicesURL("BIPlatform")[0]);
+            var platform = BIPlatform.GetInstance(Session, Url("BIPlatform"));
             var kind = parent == FixedCUIDs.RootFolder.CATEGORIES ? (Desktop.InfoObject)new Desktop.Category() : new Desktop.Folder();
             kind.Name = name;
             kind.ParentCUID = parent;
@@ -44,10 +39,10 @@ namespace DSWS.Tests
         public void PublishedFilesAreListedInTheAskedOrder()
         {
             string folder = Folder("Shared");
-            var platform = BIPlatform.GetInstance(m_session, m_session.GetAssociatedServicesURL("BIPlatform")[0]);
+            var platform = BIPlatform.GetInstance(Session, Url("BIPlatform"));
             platform.Create(new Desktop.InfoObjects { InfoObject = new[] { new Desktop.User { Name = "bob", Password = "b", ParentCUID = FixedCUIDs.SystemObject.USERS } } }, null);
-            var bob = StandIn.Login(m_host, "bob", "b");
-            Publish.GetInstance(bob, m_session.GetAssociatedServicesURL("Publish")[0]).Add(folder, "alpha", "Txt", new byte[] { 1 });
+            var bob = StandIn.Login(Host, "bob", "b");
+            Publish.GetInstance(bob, Url("Publish")).Add(folder, "alpha", "Txt", new byte[] { 1 });
             m_publish.Add(folder, "beta", "Pdf", new byte[] { 1, 2 });
 
             var byName = m_catalog.GetCatalog(folder, 1, new[] { SortType.NAMEDESC }, null, null, null, InstanceRetrievalType.ALL);
@@ -100,8 +95,8 @@ namespace DSWS.Tests
         public void RightsAndPropertiesOfAPublishedDocument()
         {
             string doc = m_publish.Add(Root, "sheet", "Excel", new byte[] { 1, 2, 3, 4 });
-            var platform = BIPlatform.GetInstance(m_session, m_session.GetAssociatedServicesURL("BIPlatform")[0]);
-            string me = m_session.GetSessionInfo().UserCUID;
+            var platform = BIPlatform.GetInstance(Session, Url("BIPlatform"));
+            string me = Session.GetSessionInfo().UserCUID;
             platform.SetRights(doc, me, new[] { new Desktop.Right { ID = FixedCeRightIDs.Right.EDIT.ToString() } }, new[] { RightValue.DENIED });
 
             var rights = m_catalog.GetResourceRights(doc);

@@ -10,24 +10,19 @@ using Xunit;
 namespace DSWS.Tests
 {
     /// <summary>The office-document service's jobs, through LiveOffice against the stand-in.</summary>
-    public class LiveOfficeTests : IDisposable
+    public class LiveOfficeTests : StandInTest
     {
         const string Root = "ASHnC0S_Pw5LhKFbZ.iA_j4";
-        readonly SoapHost m_host = StandIn.Start();
-        readonly Session m_session;
         readonly LiveOffice m_office;
         readonly string m_document;
 
         public LiveOfficeTests()
         {
-            m_session = StandIn.Login(m_host);
-            m_office = LiveOffice.GetInstance(m_session, m_session.GetAssociatedServicesURL("LiveOffice")[0]);
+            m_office = LiveOffice.GetInstance(Session, Url("LiveOffice"));
             var rows = Enumerable.Range(1, 24).Select(i => (i % 8 == 1 ? "Group: " + (i < 9 ? "East\n" : i < 17 ? "West\n" : "North\n") : "") + "Row " + i);
             var text = string.Join("\n", rows);
-            m_document = Publish.GetInstance(m_session, m_session.GetAssociatedServicesURL("Publish")[0]).Add(Root, "Sales", "Txt", System.Text.Encoding.UTF8.GetBytes(text));
+            m_document = Publish.GetInstance(Session, Url("Publish")).Add(Root, "Sales", "Txt", System.Text.Encoding.UTF8.GetBytes(text));
         }
-
-        public void Dispose() { m_host.Dispose(); }
 
         string Open() { return m_office.lookupCacheWithViewState(null, m_document, "Txt", "<View/>", null).DocumentReference; }
 

@@ -14,22 +14,18 @@ using ReportSortType = BusinessObjects.DSWS.ReportEngine.SortType;
 namespace DSWS.Tests
 {
     /// <summary>Data providers through QueryService, and the documents they make through ReportEngine.</summary>
-    public class QueryReportTests : IDisposable
+    public class QueryReportTests : StandInTest
     {
-        readonly SoapHost m_host = StandIn.Start();
         readonly QueryService m_query;
         readonly ReportEngine m_engine;
         readonly string m_sales;
 
         public QueryReportTests()
         {
-            var session = StandIn.Login(m_host);
-            m_query = QueryService.GetInstance(session, session.GetAssociatedServicesURL("QueryService")[0]);
-            m_engine = ReportEngine.GetInstance(session, session.GetAssociatedServicesURL("ReportEngine")[0]);
+            m_query = QueryService.GetInstance(Session, Url("QueryService"));
+            m_engine = ReportEngine.GetInstance(Session, Url("ReportEngine"));
             m_sales = m_query.GetDataSourceList().Single(d => d.Name == "Sales").UID;
         }
-
-        public void Dispose() { m_host.Dispose(); }
 
         static QuerySpecification Spec(string name, params string[] keys)
         {

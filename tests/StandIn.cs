@@ -30,3 +30,19 @@ namespace DSWS.Tests
         }
     }
 }
+
+namespace DSWS.Tests
+{
+    /// <summary>A test class with its own stand-in and a session logged in as the administrator.</summary>
+    public abstract class StandInTest : System.IDisposable
+    {
+        protected readonly SoapHost Host = StandIn.Start();
+        protected readonly Session Session;
+
+        protected StandInTest() { Session = StandIn.Login(Host); }
+
+        protected string Url(string service) { return Session.GetAssociatedServicesURL(service)[0]; }
+
+        public void Dispose() { Host.Dispose(); }
+    }
+}

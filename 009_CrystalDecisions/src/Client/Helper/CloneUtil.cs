@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 
 using CrystalDecisions.Sdk.Occa.Report.Lib;
-using CrystalDecisions.Sdk.Occa.Report.Definition;
-using CrystalDecisions.Sdk.Occa.Report.DataDefinition;
 
 using CrystalDecisions.Shared;
 using CrystalDecisions.Client;

@@ -2,12 +2,7 @@ using System;
 
 
 using CrystalDecisions.Sdk.Occa.Report.Lib;
-using CrystalDecisions.Sdk.Occa.Report.Details;
-using CrystalDecisions.Sdk.Occa.Report.Definition;
-using CrystalDecisions.Sdk.Occa.Report.ReportClientDoc;
-using CrystalDecisions.Sdk.Occa.Security;
 using CrystalDecisions.Sdk.Occa.Report.Data;
-using CrystalDecisions.Sdk.Occa.Report.Cache;
 
 using CrystalDecisions.Shared;
 using CrystalDecisions.Client;

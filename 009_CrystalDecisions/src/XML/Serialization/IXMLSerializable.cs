@@ -3,7 +3,6 @@ namespace CrystalDecisions.XML.Serialization
     using CrystalDecisions.Java.XML.SAX;
     using System.Collections.Generic;
     using System;
-    using CrystalDecisions.FenraBex.Common.Lib;
     using CrystalDecisions.FenraBex.Common.Value;
     using System.Collections;
     using CrystalDecisions.FenraBex.Common;

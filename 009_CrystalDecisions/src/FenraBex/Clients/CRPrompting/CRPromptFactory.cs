@@ -1189,7 +1189,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 						AddNoPrequisteInfoPromptvalues(prerequisitePromptValues);
 					}
 				}
-				return MakeLOVRowsetDescription(ReportName, UUID, lovDataFetchOptions, prerequisitePromptValues, path);
+				return CRPromptFactory.MakeLOVRowsetDescription(ReportName, UUID, lovDataFetchOptions, prerequisitePromptValues, path);
 			}
 
 			/// <summary>

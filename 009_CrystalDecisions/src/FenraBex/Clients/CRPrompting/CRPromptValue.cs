@@ -5,7 +5,6 @@ using CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common;
 using IDiscrete = CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptValue_Constants.IDiscrete;
 using IPromptValueList = CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptValue_Constants.IPromptValueList;
 using IRow = CrystalDecisions.FenraBex.Clients.Lov.ILOVInfo_Constants.IRow;
-using IRow_Rows = CrystalDecisions.FenraBex.Clients.Lov.ILOVInfo_Constants.IRow_Rows;
 using Row = CrystalDecisions.FenraBex.Clients.Lov.LOVInfoFactory.LOVInfo.Row;
 using XMLConverter = CrystalDecisions.XML.Serialization.XMLConverter;
 using LOVInfoFactory = CrystalDecisions.FenraBex.Clients.Lov.LOVInfoFactory;
@@ -154,9 +153,8 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
             else if (value is MemberValue)
             {
                 MemberValue m = (MemberValue)value;
-                // Without mustBeNew, an empty or zero unique value returns a shared singleton, and
-                // the two assignments below then change that shared instance.
-                CRPromptValue cm = FromFormulaValue(m.UniqueValue);
+                // A new object, since the two assignments below must not change a shared instance.
+                CRPromptValue cm = FromFormulaValue(m.UniqueValue, true);
                 cm.DescriptionValue = m.DisplayValue;
                 cm.IsMemberValue = true;
                 return cm;
@@ -599,12 +597,11 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
         }
 
         /// <summary>
-        /// FromFormulaValue may return a shared singleton, and CopyTo then writes into it; for a
-        /// flat value the result keeps the same value.
+        /// The clone is always a new object, since CopyTo writes into it.
         /// </summary>
         public object Clone(bool deepClone)
         {
-            CRPromptValue clone = FromFormulaValue(value);
+            CRPromptValue clone = FromFormulaValue(value, true);
             CopyTo(clone, deepClone);
             return clone;
         }
@@ -1133,18 +1130,17 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 
                 get
                 {
-                    // StartValue is never null because FromFormulaValue turns a missing end into a
-                    // CRPromptValue_Null, so the end-value branch is not reached; an open start
-                    // then yields the null value's type.
+                    // FromFormulaValue turns a missing end into a CRPromptValue_Null, so an open
+                    // start is a null value and the type comes from the end.
                     IDiscrete startValue = StartValue;
-                    if (startValue != null)
+                    if (startValue != null && !startValue.Null)
                     {
                         return startValue.PromptValueType;
                     }
                     else
                     {
                         IDiscrete endValue = EndValue;
-                        if (endValue != null)
+                        if (endValue != null && !endValue.Null)
                         {
                             return endValue.PromptValueType;
                         }

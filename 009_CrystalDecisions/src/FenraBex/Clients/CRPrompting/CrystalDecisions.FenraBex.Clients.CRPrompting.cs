@@ -3,7 +3,6 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
     using System;
     using System.Collections.Generic;
     using System.Collections;
-    using CrystalDecisions.FenraBex.Common.Lib;
     using CrystalDecisions.FenraBex.Common.Value;
     using CrystalDecisions.FenraBex.Common;
     using CrystalDecisions.Sdk.Occa.Report.Lib;

@@ -263,7 +263,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 				{
 					System.String pattern = "h:mm a";
 					timeFormatter = new SimpleDateFormat(pattern, iValueStringLocale);
-					timeFormatter.SetTimeZone(TimeZone.GetDefault());
+					timeFormatter.SetTimeZone(CrystalDecisions.Java.Util.TimeZone.GetDefault());
 				}
 				return (DateFormat)timeFormatter.Clone();
 			}

@@ -1109,7 +1109,7 @@ namespace CrystalDecisions.FenraBex.Clients.Lov
 			{
 				if (eleName.Equals(XML_LOV_LOVTYPE))
 				{
-					lovType = (CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.ILOVInfo_Constants.Type)System.Enum.Parse(typeof(CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.ILOVInfo_Constants.Type), sVal);
+					lovType = (CrystalDecisions.FenraBex.Clients.Lov.ILOVInfo_Constants.Type)System.Enum.Parse(typeof(CrystalDecisions.FenraBex.Clients.Lov.ILOVInfo_Constants.Type), sVal);
                 }
 				else if (eleName.Equals(XML_LOV_UUID))
 				{

@@ -684,6 +684,33 @@ namespace CrystalDecisions.FenraBex.Common.Value
     public static readonly FormulaValueType groupInstanceArray = new FormulaValueType(8217);
     public static readonly FormulaValueType groupInstanceRange = new FormulaValueType(4121);
     public static readonly FormulaValueType groupInstanceRangeArray = new FormulaValueType(12313);
+
+    /// <summary>The codes of the base types, under the names the switch statements use.</summary>
+    public const int NUMBER = ValueType._number;
+    public const int CURRENCY = ValueType._currency;
+    public const int BOOLEAN = ValueType._boolean;
+    public const int DATE = ValueType._date;
+    public const int TIME = ValueType._time;
+    public const int DATETIME = ValueType._dateTime;
+    public const int STRING = ValueType._string;
+    public const int UNKNOWN = ValueType._unknown;
+    /// <summary>A type taken from the input, so not yet defined.</summary>
+    public const int UNDEFINED = ValueType._sameAsInput;
+
+    /// <summary>The codes of the element types of an array.</summary>
+    public const int NumberValue = ValueType._number;
+    public const int CurrencyValue = ValueType._currency;
+    public const int BooleanValue = ValueType._boolean;
+    public const int DateValue = ValueType._date;
+    public const int TimeValue = ValueType._time;
+    public const int DateTimeValue = ValueType._dateTime;
+    public const int StringValue = ValueType._string;
+    public const int NumberRangeValue = ValueType._numberRange;
+    public const int CurrencyRangeValue = ValueType._currencyRange;
+    public const int DateRangeValue = ValueType._dateRange;
+    public const int TimeRangeValue = ValueType._timeRange;
+    public const int DateTimeRangeValue = ValueType._dateTimeRange;
+    public const int StringRangeValue = ValueType._stringRange;
     private readonly int intVal;
     private readonly ICollection<FormulaValueType> singleton;
     private FormulaValueType(int intVal)

@@ -37,6 +37,23 @@ namespace CrystalDecisions.FenraBex.Common.Value {
 		public const int _groupInstance	= 25;
 		public const int _member		= 26;
 
+		/// <summary>The same codes under the names the switch statements use.</summary>
+		public const int INT8S = _int8s;
+		public const int INT8U = _int8u;
+		public const int INT16S = _int16s;
+		public const int INT16U = _int16u;
+		public const int INT32S = _int32s;
+		public const int INT32U = _int32u;
+		public const int NUMBER = _number;
+		public const int CURRENCY = _currency;
+		public const int BOOLEAN = _boolean;
+		public const int DATE = _date;
+		public const int TIME = _time;
+		public const int DATETIME = _dateTime;
+		public const int STRING = _string;
+		public const int PERSISTENTMEMO = _memo;
+		public const int BLOB = _blob;
+
 		/// <summary>
 		/// Every composite constant below must equal a base constant ORed with range, array or
 		/// rangeArray, because the range and array properties work only on these bits.

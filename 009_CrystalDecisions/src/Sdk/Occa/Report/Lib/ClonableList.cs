@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using CrystalDecisions.Java.XML.SAX;
 using System;
 using CrystalDecisions.XML.Serialization;
-using CrystalDecisions.Java.Util.Collections;
 using CrystalDecisions.Client.Helper;
 using CrystalDecisions.Java.Util;
-using CrystalDecisions.Java.XML.SAX.HelperClasses;
 using System.Reflection;
-using Constants = CrystalDecisions.Client.Helper.Constants;
 
 namespace CrystalDecisions.Sdk.Occa.Report.Lib
 {

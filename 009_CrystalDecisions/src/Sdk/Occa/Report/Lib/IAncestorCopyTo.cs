@@ -1,7 +1,6 @@
 namespace CrystalDecisions.Sdk.Occa.Report.Lib
 {
     using CrystalDecisions.Java.XML.SAX;
-    using CrystalDecisions.FenraBex.Common.Lib;
     using CrystalDecisions.FenraBex.Common;
     using CrystalDecisions.XML.Serialization;
 

@@ -64,6 +64,12 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common
 			}
 		}
 		/// <summary>
+		/// The values answered for each prompt, keyed by the prompt's UUID.
+		/// </summary>
+		public interface IPromptUUIDToValuesMap : IDictionary<Guid, IPromptValue_Constants.IPromptValueList>, IXMLSerializable
+		{
+		}
+		/// <summary>
 		/// Copy returns a separate list, so a caller can append to the copy without changing the
 		/// source. LOVCursor relies on this when it builds a child path.
 		/// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CrystalDecisions.XML.Serialization;
-using CrystalDecisions.Java.Util.Collections;
 using CrystalDecisions.Sdk.Occa.Report.Lib;
 using Constants = CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptValue_Constants;
 namespace CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common
@@ -137,6 +136,15 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common
         public const int _string = 4;
         public const int _dateTime = 5;
         public const int _time = 6;
+
+        /// <summary>The same codes under the names the switch statements use.</summary>
+        public const int ID_NUMBER_TYPE = _number;
+        public const int ID_CURRENCY_TYPE = _currency;
+        public const int ID_BOOLEAN_TYPE = _booleanValue;
+        public const int ID_DATE_TYPE = _date;
+        public const int ID_STRING_TYPE = _string;
+        public const int ID_DATETIME_TYPE = _dateTime;
+        public const int ID_TIME_TYPE = _time;
 		
 		private readonly int intVal;
 		

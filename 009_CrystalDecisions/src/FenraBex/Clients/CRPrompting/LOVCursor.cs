@@ -165,7 +165,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 				{
 					ILOVInfo_Constants.IColumn iColumn2 = this.lovInfo.GetColumns()[descriptionColumnIndex];
 					object obj2 = currentRecord[descriptionColumnIndex];
-					if (obj == null || obj is string)
+					if (obj2 == null || obj2 is string)
 					{
 						formulaValue2 = ValueConverter.GetNonMemberFormulaValue(iColumn2.ValueType, (string)obj2);
 					}

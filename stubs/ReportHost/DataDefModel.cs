@@ -159,7 +159,7 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
         public bool IsOptionalPrompt { get; set; }
         public CrParameterDefaultValueDisplayTypeEnum DefaultValueDisplayType { get; set; }
 
-        public void CopyTo(object destObject, bool deepCopy)
+        public virtual void CopyTo(object destObject, bool deepCopy)
         {
             ISCRParameterField dest = (ISCRParameterField)destObject;
             dest.Name = Name;

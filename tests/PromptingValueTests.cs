@@ -4,9 +4,11 @@ using System.Globalization;
 using System.Linq;
 using CrystalDecisions.FenraBex.Clients.CRPrompting;
 using CrystalDecisions.FenraBex.Clients.Lov;
+using CrystalDecisions.FenraBex.Clients.Prompting.Exceptions;
 using CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common;
 using CrystalDecisions.FenraBex.Common;
 using CrystalDecisions.FenraBex.Common.Value;
+using CrystalDecisions.Sdk.Occa.Report.Lib;
 using Xunit;
 using ValueType = CrystalDecisions.FenraBex.Common.Value.ValueType;
 
@@ -55,6 +57,8 @@ namespace DSWS.Tests
             Assert.Equal("1234,5", PromptingUtils.GetFormattedPromptValue(number, new CultureInfo("de-DE")));
             Assert.Equal("East", PromptingUtils.GetFormattedPromptValue(CRPromptValue.Str.FromString("East"), new CultureInfo("de-DE")));
             Assert.Equal("", PromptingUtils.GetFormattedPromptValue(CRPromptValue.NULL, new CultureInfo("en-US")));
+            Assert.Equal("True", PromptingUtils.GetFormattedPromptValue(CRPromptValue.TRUE, new CultureInfo("en-US")));
+            Assert.Equal("False", PromptingUtils.GetFormattedPromptValue(CRPromptValue.FALSE, new CultureInfo("de-DE")));
         }
 
         [Fact]
@@ -71,6 +75,24 @@ namespace DSWS.Tests
             Assert.False(PromptingUtils.HasRangeLimit(prompt));
             prompt.Min = CRPromptValue.Str.FromString("A");
             Assert.True(PromptingUtils.HasRangeLimit(prompt));
+        }
+
+        [Fact]
+        public void LibraryErrorsCarryTheirResourceMessages()
+        {
+            var city = PromptingModelTests.Prompt("City", PromptValueType.stringType);
+            var country = PromptingModelTests.Prompt("Country", PromptValueType.stringType);
+            city.LOV = new ProxyLOV(LOVInfoFactory.MakeLOVMetadata(LOVInfoFactory.MakeStaticLOVInfo(Guid.NewGuid(), PromptValueType.stringType), 50, false, false));
+            city.DirectPrerequisitePromptUUIDs = new[] { country.UUID };
+            PromptingModelTests.Model(country, city);
+            var missing = Assert.ThrowsAny<PromptingException>(() => city.GetLOVCursor(new LOVDataFetchOptions()));
+            Assert.Equal("The prerequisite prompt Enter Country has no value.", missing.Message);
+
+            var column = LOVInfoFactory.MakeColumn(Guid.NewGuid(), "place", PromptValueType.stringType, true, false);
+            var bad = Assert.Throws<ReportSDKIllegalArgumentException>(() => LOVInfoFactory.MakeDSLLOVInfo(Guid.NewGuid(), new List<ILOVInfo_Constants.IColumn> { column }, 1, new List<ILOVInfo_Constants.ISort>(), 0));
+            Assert.Equal("Invalid valueIndex", bad.Message);
+            Assert.Equal("CRSDK00001497", bad.RootCauseIdentifier);
+            Assert.Equal("An argument is not valid.", bad.LocalizedMessage);
         }
 
         [Fact]
@@ -115,8 +137,11 @@ namespace DSWS.Tests
             Assert.Null(CRPromptValue.GetDescriptionFormulaValue(CRPromptValue.ZERO));
 
             var prompt = PromptingModelTests.Prompt("Year", PromptValueType.number, CRPromptValue.Number.FromDouble(2027));
+            prompt.FunctionInitialValues = new PromptValueList { CRPromptValue.Number.FromDouble(2026) };
             var copy = (IPromptInternal)prompt.Clone(true);
             Assert.True(prompt.HasContent(copy));
+            ((CRPromptValue)copy.FunctionInitialValues[0]).DescriptionValue = StringValue.FromString("last year");
+            Assert.Null(CRPromptValue.GetDescriptionFormulaValue(prompt.FunctionInitialValues[0]));
             copy.CurrentValues = new PromptValueList { CRPromptValue.Number.FromDouble(2028) };
             Assert.Equal(2027, ((IPromptValue_Constants.INumber)prompt.CurrentValues[0]).NumberValue);
             Assert.False(prompt.HasContent(copy));

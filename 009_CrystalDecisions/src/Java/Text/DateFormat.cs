@@ -224,19 +224,19 @@ namespace CrystalDecisions.Java.Text
 		protected CultureInfo internal_ci = null;
 
 		/// <summary>
-		/// The values are never substituted, so the format string comes back unchanged.
+		/// Fills the placeholders {0}, {1}, ... of the format string with the values.
 		/// </summary>
 		public static string Format(string formatString, object[] values)
 		{
-			return formatString;
+			return String.Format(formatString, values);
 		}
 
 		/// <summary>
-		/// This returns the key given to the constructor and ignores values.
+		/// Fills the placeholders of the text given to the constructor with the values.
 		/// </summary>
 		public string Format(object[] values)
 		{
-			return m_Key;
+			return String.Format(m_Key, values);
 		}
 	}
 

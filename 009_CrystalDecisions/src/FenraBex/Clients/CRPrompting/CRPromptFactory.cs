@@ -1724,7 +1724,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 					else
 					{
 						that.functionInitialValues = new PromptValueList();
-						((IXMLClonable) functionInitialValues).CopyTo(that.functionInitialValues, false);
+						((IXMLClonable) functionInitialValues).CopyTo(that.functionInitialValues, deepCopy);
 					}
 				}
 				else

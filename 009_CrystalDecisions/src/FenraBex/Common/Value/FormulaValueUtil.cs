@@ -310,9 +310,7 @@ namespace CrystalDecisions.FenraBex.Common.Value
 					// to different instants on different hosts.
 					calendar.SetTimeZone(timeZone ?? CrystalDecisions.Java.Util.TimeZone.GetDefault());
 
-					calendar.Set(DateUtil.YEAR, dateValue.Year);
-					calendar.Set(DateUtil.MONTH, dateValue.Month);
-					calendar.Set(DateUtil.DATE, dateValue.Day);
+					calendar.Set(dateValue.Year, dateValue.Month, dateValue.Day);
 					// Clearing the time fields makes a date always map to midnight of that day in
 					// the chosen zone.
 					calendar.Set(DateUtil.HOUR_OF_DAY, 0);
@@ -349,9 +347,7 @@ namespace CrystalDecisions.FenraBex.Common.Value
 					// part takes the current time.
 					DateValue dateValue = dateTimeValue.DateValue ?? DateValue.Now();
 
-					calendar.Set(CrystalDecisions.Java.Util.Calendar.YEAR, dateValue.Year);
-					calendar.Set(CrystalDecisions.Java.Util.Calendar.MONTH, dateValue.Month);
-					calendar.Set(CrystalDecisions.Java.Util.Calendar.DATE, dateValue.Day);                									
+					calendar.Set(dateValue.Year, dateValue.Month, dateValue.Day);
 
 					TimeValue timeValue = dateTimeValue.TimeValue ?? TimeValue.Now();
 

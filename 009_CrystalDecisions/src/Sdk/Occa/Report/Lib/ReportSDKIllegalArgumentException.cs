@@ -25,16 +25,12 @@ namespace CrystalDecisions.Sdk.Occa.Report.Lib
             ex = new ReportSDKRuntimeException(RCI, -2147467259, sdkResourceFactory, resourceKey, null);
         }
 
-        public ReportSDKIllegalArgumentException(string message, string RCI)
+        public ReportSDKIllegalArgumentException(string RCI, string message)
             : base(message)
         {
             ex = new ReportSDKRuntimeException(RCI, -2147467259, sdkResourceFactory, resourceKey, null);
         }
  
-        /// <summary>
-        /// The parameter order differs from the two-string constructor: here the identifier comes
-        /// first, there the message does.
-        /// </summary>
         public ReportSDKIllegalArgumentException(string RCI, string message, Exception e)
             : base(message)
         {

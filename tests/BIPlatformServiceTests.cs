@@ -93,6 +93,9 @@ namespace DSWS.Tests
             Assert.Equal(new[] { "Marketing", "Sales" }, m_platform.GetTopFolders(null).InfoObjects.InfoObject.Select(o => o.Name));
             var found = m_platform.GetFolders(new SearchPattern { Name = "Sales*" }, null).InfoObjects.InfoObject;
             Assert.Equal(new[] { "Sales", "Sales EMEA" }, found.Select(o => o.Name));
+            var options = new GetOptions { PageSize = 1, PageSizeSpecified = true };
+            var first = m_platform.GetFolders(new SearchPattern { Name = "Sales*" }, options);
+            Assert.Equal("Sales EMEA", m_platform.Get(first.PagingDetails.PageInfo[1].PageURI, options).InfoObjects.InfoObject.Single().Name);
             Assert.Equal("Sales EMEA", m_platform.GetFolders(new SearchPattern { ParentCUID = sales.CUID }, null).InfoObjects.InfoObject.Single().Name);
         }
 

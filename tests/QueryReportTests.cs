@@ -129,6 +129,20 @@ namespace DSWS.Tests
         }
 
         [Fact]
+        public void RangeAnswerIsShownBackAfterRefresh()
+        {
+            var doc = m_query.CreateDataProvider(m_sales, Prompted(), null).DocumentReference;
+            var range = new RangePromptValue { StartValue = "East", EndValue = "North" };
+            var fill = new FillPrompts { FillPromptList = new[] { new FillPrompt { ID = "Which region?", Values = new PromptValue[] { range } } } };
+            var prompts = new RetrieveMustFillInfo { RetrievePromptsInfo = new RetrievePromptsInfo() };
+            var done = m_engine.GetDocumentInformation(doc, prompts, new BusinessObjects.DSWS.ReportEngine.Action[] { fill, new Refresh() }, null, Retrieve());
+            Assert.False(done.MustFillPrompts);
+            var shown = Assert.IsType<RangePromptValue>(done.PromptInfo.Single().PreviousValues.Single());
+            Assert.Equal(new[] { "East", "North" }, new[] { shown.StartValue, shown.EndValue });
+            Assert.Contains("Prompt Which region?: East..North", ((CharacterView)done.View).Content);
+        }
+
+        [Fact]
         public void NavigateDrillCloseAndImage()
         {
             var doc = m_query.CreateDataProvider(m_sales, Spec("Cities", "D2", "M1"), null).DocumentReference;

@@ -21,6 +21,8 @@ namespace StandIn.WebServices
         readonly Dictionary<string, byte[]> m_downloads = new Dictionary<string, byte[]>();
         readonly Dictionary<string, MemoryStream> m_uploads = new Dictionary<string, MemoryStream>();
         readonly Dictionary<string, HashSet<string>> m_subscriptions = new Dictionary<string, HashSet<string>>();
+        /// <summary>The searches that GetFolders and GetCategories ran, by the link their pages name, to run again for a later page.</summary>
+        readonly Dictionary<string, Func<List<InfoObject>>> m_searches = new Dictionary<string, Func<List<InfoObject>>>();
         readonly Dictionary<string, string> m_resources = new Dictionary<string, string>
         {
             { "bip.folder", "Folder" }, { "bip.category", "Category" }, { "bip.inbox", "Inbox" },
@@ -50,7 +52,8 @@ namespace StandIn.WebServices
                 page = int.Parse(Path.Substring(query + 6));
                 Path = Path.Substring(0, query);
             }
-            return Page(m_repository.Resolve(Path), Path, page, Options);
+            var found = Path != null && m_searches.TryGetValue(Path, out var search) ? search() : m_repository.Resolve(Path);
+            return Page(found, Path, page, Options);
         }
 
         static ResponseHolder Page(List<InfoObject> found, string path, int page, GetOptions options)
@@ -252,12 +255,14 @@ namespace StandIn.WebServices
         {
             User(session);
             p = p ?? new SearchPattern();
-            var found = m_repository.Descendants(root).Where(o => o is T
+            Func<List<InfoObject>> search = () => m_repository.Descendants(root).Where(o => o is T
                 && Repository.Like(o.Name, p.Name) && Repository.Like(o.Owner, p.Owner) && Repository.Like(o.Kind, p.ObjectKind)
                 && (p.ID == 0 || o.ID == p.ID) && (p.CUID == null || o.CUID == p.CUID)
                 && (p.ParentCUID == null || o.ParentCUID == p.ParentCUID)
                 && (p.ParentID == 0 || m_repository.Objects.TryGetValue(o.ParentCUID ?? "", out var parent) && parent.ID == p.ParentID)).ToList();
-            return Page(found, "cuid://<" + root + ">/**", 1, options);
+            string link = "search://" + m_store.NextId();
+            m_searches[link] = search;
+            return Page(search(), link, 1, options);
         }
 
         public InfoObjects GetMyFavoritesFolder(string SessionID, GetOptions Options)

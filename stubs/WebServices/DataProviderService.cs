@@ -43,7 +43,7 @@ namespace StandIn.WebServices
                 UID = p.UID, Name = p.Name, DataSourceUID = p.DataSourceUID, DocumentReference = doc.Reference,
                 QuerySpecification = includeQuery ? p.Query : null,
                 RefreshDate = p.RefreshDate, Refreshable = true,
-                RowCount = p.Refreshed ? m_documents.Lines(doc).Length : 0,
+                RowCount = p.Refreshed ? m_documents.Columns(p).Select(c => c.Length).DefaultIfEmpty().Max() : 0,
             };
         }
 
@@ -94,7 +94,11 @@ namespace StandIn.WebServices
             provider.DataSourceUID = source;
             provider.Query = querySpecification;
             provider.Refreshed = false;
-            if (querySpecification?.Name != null) provider.Name = querySpecification.Name;
+            if (querySpecification?.Name != null)
+            {
+                if (doc.Report == provider.Name) doc.Report = querySpecification.Name;
+                provider.Name = querySpecification.Name;
+            }
             m_documents.Changed(doc);
             return Info(doc, provider, returnProperties != null && returnProperties.IncludeQuerySpecification);
         }
@@ -103,7 +107,13 @@ namespace StandIn.WebServices
         {
             m_store.Session(session);
             var doc = m_documents.Open(documentReference);
-            doc.Providers.Remove(m_documents.FindProvider(doc, dataProviderUID));
+            var provider = m_documents.FindProvider(doc, dataProviderUID);
+            doc.Providers.Remove(provider);
+            if (doc.Report == provider.Name)
+            {
+                doc.Report = null;
+                doc.Page = 1;
+            }
             m_documents.Changed(doc);
             return doc.Reference;
         }

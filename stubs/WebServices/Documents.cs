@@ -56,7 +56,11 @@ namespace StandIn.WebServices
             public string Report;
             public bool Closed;
             public readonly List<Provider> Providers = new List<Provider>();
-            public readonly Dictionary<string, string[]> Answers = new Dictionary<string, string[]>();
+            public readonly Dictionary<string, BusinessObjects.DSWS.ReportEngine.PromptValue[]> Answers = new Dictionary<string, BusinessObjects.DSWS.ReportEngine.PromptValue[]>();
+            public readonly Dictionary<string, string[]> QueryContexts = new Dictionary<string, string[]>();
+            public readonly Dictionary<string, BusinessObjects.DSWS.ReportEngine.FillDBLogon> DBLogons = new Dictionary<string, BusinessObjects.DSWS.ReportEngine.FillDBLogon>();
+            public readonly Dictionary<string, BusinessObjects.DSWS.DataSourceParameter.DataSourceParameterValue> ParameterValues = new Dictionary<string, BusinessObjects.DSWS.DataSourceParameter.DataSourceParameterValue>();
+            public string Password;
             public readonly List<string> DrillBar = new List<string>();
             public BusinessObjects.DSWS.ReportEngine.DrillPath DrillPath;
             public BusinessObjects.DSWS.ReportEngine.TrackData TrackData;
@@ -165,18 +169,31 @@ namespace StandIn.WebServices
             string report = doc.Report ?? Reports(doc)[0];
             var lines = new List<string> { "Document: " + doc.Name, "Report: " + report, "Image: " + Image(doc, report) };
             if (doc.DrillBar.Count > 0) lines.Add("Drill bar: " + string.Join(", ", doc.DrillBar));
-            foreach (var answer in doc.Answers) lines.Add("Prompt " + answer.Key + ": " + string.Join(", ", answer.Value));
+            foreach (var answer in doc.Answers) lines.Add("Prompt " + answer.Key + ": " + string.Join(", ", answer.Value.Select(Text)));
             foreach (var p in doc.Providers.Where(p => doc.Report == null || p.Name == doc.Report))
             {
                 var query = p.Query?.QueryBase as Query;
                 var objects = query?.QueryResult ?? new QueryObject[0];
                 lines.Add("Query " + p.Name + " on " + Universe(p.DataSourceUID).DataSourceSpecification.Name + ": " + string.Join(", ", objects.Select(o => o.Name)));
                 if (!p.Refreshed) continue;
-                var columns = objects.Select(o => Values(p.DataSourceUID, o.Key)).ToList();
+                var columns = Columns(p);
                 int rows = columns.Count == 0 ? 0 : columns.Max(c => c.Length);
                 for (int r = 0; r < rows; r++) lines.Add(string.Join(" | ", columns.Select(c => r < c.Length ? c[r] : "")));
             }
             return lines.ToArray();
+        }
+
+        /// <summary>The values of each object a provider's query lists, one column each.</summary>
+        public List<string[]> Columns(Provider p)
+        {
+            return ((p.Query?.QueryBase as Query)?.QueryResult ?? new QueryObject[0]).Select(o => Values(p.DataSourceUID, o.Key)).ToList();
+        }
+
+        /// <summary>A prompt answer as the view shows it: a discrete value, or a range start..end.</summary>
+        public static string Text(BusinessObjects.DSWS.ReportEngine.PromptValue value)
+        {
+            var range = value as BusinessObjects.DSWS.ReportEngine.RangePromptValue;
+            return range == null ? ((BusinessObjects.DSWS.ReportEngine.DiscretePromptValue)value).Value : range.StartValue + ".." + range.EndValue;
         }
 
         public static string Image(Document doc, string report) { return "chart-" + doc.Id + "-" + report.Replace(' ', '_') + ".png"; }

@@ -35,9 +35,29 @@ namespace StandIn.WebServices
                 {
                     case FillPrompts fill:
                         foreach (var prompt in fill.FillPromptList ?? new FillPrompt[0])
-                            doc.Answers[prompt.ID] = (prompt.Values ?? new PromptValue[0]).OfType<DiscretePromptValue>().Select(v => v.Value).ToArray();
+                            doc.Answers[prompt.ID] = prompt.Values ?? new PromptValue[0];
                         changed = true;
                         break;
+                    case FillQueryContexts contexts:
+                        foreach (var context in contexts.FillQueryContextList ?? new FillQueryContext[0])
+                            doc.QueryContexts[context.ID] = context.Values ?? new string[0];
+                        changed = true;
+                        break;
+                    case FillDBLogons logons:
+                        foreach (var logon in logons.FillDBLogonList ?? new FillDBLogon[0])
+                            doc.DBLogons[logon.Name] = logon;
+                        changed = true;
+                        break;
+                    case FillDataSourceParameterValues parameters:
+                        foreach (var value in parameters.DataSourceParameterValues ?? new BusinessObjects.DSWS.DataSourceParameter.DataSourceParameterValue[0])
+                            doc.ParameterValues[value.DPId + "/" + value.Parameter?.Name] = value;
+                        changed = true;
+                        break;
+                    case FillPassword password:
+                        doc.Password = password.Password;
+                        break;
+                    case EmbeddedAction embedded:
+                        throw new Fault("00510", "The embedded action " + embedded.ActionString + " cannot be run here.");
                     case Refresh _:
                         if (m_documents.Unanswered(doc).Any()) { mustFillPrompts = true; break; }
                         foreach (var p in doc.Providers) { p.Refreshed = true; p.RefreshDate = DateTime.UtcNow; }
@@ -70,6 +90,12 @@ namespace StandIn.WebServices
                 TrackData = doc.TrackData,
             };
             if (retrieveMustFillInfo?.RetrievePromptsInfo != null) info.PromptInfo = Prompts(doc, retrieveMustFillInfo.RetrievePromptsInfo);
+            if (retrieveMustFillInfo?.RetrieveQueryContext != null)
+                info.QueryContexts = doc.QueryContexts.Select(c => new QueryContext { UID = c.Key, Name = c.Key, PreviousValues = c.Value }).ToArray();
+            if (retrieveMustFillInfo?.RetrieveDBLogonInfo != null)
+                info.DBLogonInfos = doc.DBLogons.Keys.Select(n => new DBLogonInfo { Name = n }).ToArray();
+            if (retrieveMustFillInfo?.RetrieveDataSourceParameterValues != null)
+                info.DataSourceParameterValues = doc.ParameterValues.Values.ToArray();
             if (retrieveData == null) return info;
             if (retrieveData.RetrieveReportList != null)
                 info.Reports = reports.Select((r, i) => new Report { Name = r, ID = (i + 1).ToString(), Path = "/" + (i + 1) }).ToArray();
@@ -87,6 +113,13 @@ namespace StandIn.WebServices
                     OnFirstPage = doc.Page == 1, OnLastPage = doc.Page == m_documents.PageCount(doc), DrillActive = doc.DrillBar.Count > 0,
                 };
             }
+            if (retrieveData.RetrieveViewSupport != null)
+                info.ViewSupports = new[]
+                {
+                    new ViewSupport { ViewType = ViewType.CHARACTER, OutputFormat = OutputFormatType.HTML, ViewMode = ViewModeType.REPORT_PAGE },
+                    new ViewSupport { ViewType = ViewType.XML, OutputFormat = OutputFormatType.XML, ViewMode = ViewModeType.REPORT_PAGE },
+                    new ViewSupport { ViewType = ViewType.BINARY, OutputFormat = OutputFormatType.BINARY_CONTENT, ViewMode = ViewModeType.REPORT_PAGE },
+                };
             if (retrieveData.RetrieveDrillInfo != null)
                 info.DrillInfo = new DrillInfo { DrillBar = new DrillBar { DrillBarObject = doc.DrillBar.Select(d => new DrillBarObject { ID = d, Name = d }).ToArray() } };
             if (retrieveData.RetrieveView != null) info.View = View(doc, retrieveData.RetrieveView);
@@ -157,7 +190,7 @@ namespace StandIn.WebServices
                         ID = prompt.Question, Name = prompt.Question, HasLOV = prompt.HasLov, Constrained = prompt.Constrained,
                         RequireAnswers = !prompt.Optional, AllowMultiValues = true, AllowDiscreteValue = true,
                         DataProviderIDs = new[] { provider.UID },
-                        PreviousValues = answers?.Select(a => (PromptValue)new DiscretePromptValue { Value = a }).ToArray(),
+                        PreviousValues = answers,
                         LOV = request.PromptLOVRetrievalMode == PromptLOVRetrievalMode.NONE ? null : Lov(m_documents.Values(provider.DataSourceUID, pair.Value.Key), request.LOVSearch, request.LOVSort, request.LOVBatch),
                     });
                 }

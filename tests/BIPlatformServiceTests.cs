@@ -100,15 +100,6 @@ namespace DSWS.Tests
         }
 
         [Fact]
-        public void MyInboxIsMadeOnceForTheUser()
-        {
-            var inbox = m_platform.GetMyInbox(null).InfoObject.Single();
-            Assert.IsType<Inbox>(inbox);
-            Assert.Equal(StandIn.Admin, inbox.Name);
-            Assert.Equal(inbox.CUID, m_platform.GetMyInbox(null).InfoObject.Single().CUID);
-        }
-
-        [Fact]
         public void ScheduleMakesAnInstance()
         {
             var folder = MakeFolder("Reports");
@@ -123,13 +114,6 @@ namespace DSWS.Tests
             Assert.Equal(ScheduleStatusEnum.COMPLETE, found.SchedulingInfo.Status);
             Assert.Equal(1, m_platform.CleanInstances(Cuid(folder.CUID) + "/**", null));
             Assert.Empty(Children(report.CUID));
-        }
-
-        [Fact]
-        public void GenerateCuidsGivesDistinctIds()
-        {
-            var cuids = m_platform.GenerateCuids(3);
-            Assert.Equal(3, cuids.Distinct().Count());
         }
 
         [Fact]

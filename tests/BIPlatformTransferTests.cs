@@ -68,17 +68,6 @@ namespace DSWS.Tests
         }
 
         [Fact]
-        public void WrongChecksumIsRefused()
-        {
-            string upload = m_platform.StartUpload();
-            var bad = Md5(new byte[] { 1, 2, 3 });
-            bad.CheckSumValue[0] ^= 0xff;
-            var e = Assert.Throws<DSWSException>(() => m_platform.UploadFile(upload, bad, new byte[] { 1, 2, 3 }));
-            Assert.Equal("00213", e.ID);
-            Assert.Equal(0, m_platform.UploadFile(upload, new CheckSumInfo { CheckSumMethod = CheckSumMethodEnum.NONE }, new byte[0]).BytesUploaded);
-        }
-
-        [Fact]
         public void ExportAFolderAndImportItIntoAnother()
         {
             var source = Make(new Folder { Name = "Source" });

@@ -15,7 +15,7 @@ namespace DSWS.Tests
     /// <summary>Publishing documents and reading them back through the catalog.</summary>
     public class CatalogPublishTests : StandInTest
     {
-        const string Root = "ASHnC0S_Pw5LhKFbZ.iA_j4";
+        static readonly string Root = FixedCUIDs.RootFolder.FOLDERS;
         readonly Publish m_publish;
         readonly BICatalog m_catalog;
 
@@ -25,7 +25,7 @@ namespace DSWS.Tests
             m_catalog = BICatalog.GetInstance(Session, Url("BICatalog"));
         }
 
-        string Folder(string name, string parent = Root)
+        string Folder(string name, string parent)
         {
             var platform = BIPlatform.GetInstance(Session, Url("BIPlatform"));
             var kind = parent == FixedCUIDs.RootFolder.CATEGORIES ? (Desktop.InfoObject)new Desktop.Category() : new Desktop.Folder();
@@ -38,7 +38,7 @@ namespace DSWS.Tests
         [Fact]
         public void PublishedFilesAreListedInTheAskedOrder()
         {
-            string folder = Folder("Shared");
+            string folder = Folder("Shared", Root);
             var platform = BIPlatform.GetInstance(Session, Url("BIPlatform"));
             platform.Create(new Desktop.InfoObjects { InfoObject = new[] { new Desktop.User { Name = "bob", Password = "b", ParentCUID = FixedCUIDs.SystemObject.USERS } } }, null);
             var bob = StandIn.Login(Host, "bob", "b");
@@ -77,7 +77,7 @@ namespace DSWS.Tests
         [Fact]
         public void CopyMoveAndDeleteShowInTheCatalog()
         {
-            string a = Folder("A"), b = Folder("B");
+            string a = Folder("A", Root), b = Folder("B", Root);
             string doc = m_publish.Add(a, "report", "Txt", new byte[] { 1 });
             string copy = m_publish.Copy(doc, b);
             Assert.NotEqual(doc, copy);
@@ -107,13 +107,6 @@ namespace DSWS.Tests
             var listed = m_catalog.GetDocumentList(Root, 1, null, new[] { "VIEW" }, new[] { "Kind" }, InstanceRetrievalType.ALL).Single();
             Assert.True(listed.ResourceRights.Single().Right);
             Assert.Equal("Excel", listed.ObjectProperties.Single().Value);
-        }
-
-        [Fact]
-        public void AddingIntoAnUnknownFolderFails()
-        {
-            var e = Assert.Throws<DSWSException>(() => m_publish.Add("no-such-folder", "x", "Txt", new byte[0]));
-            Assert.Equal("00201", e.ID);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using BusinessObjects.DSWS;
+using BusinessObjects.DSWS.BIPlatform.Constants;
 using BusinessObjects.DSWS.LiveOffice;
 using BusinessObjects.DSWS.Publish;
 using BusinessObjects.DSWS.Session;
@@ -12,7 +13,7 @@ namespace DSWS.Tests
     /// <summary>The office-document service's jobs, through LiveOffice against the stand-in.</summary>
     public class LiveOfficeTests : StandInTest
     {
-        const string Root = "ASHnC0S_Pw5LhKFbZ.iA_j4";
+        static readonly string Root = FixedCUIDs.RootFolder.FOLDERS;
         readonly LiveOffice m_office;
         readonly string m_document;
 

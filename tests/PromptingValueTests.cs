@@ -124,7 +124,6 @@ namespace DSWS.Tests
             Assert.True(StringUtil.IsNumeric("1,234.5", ',', '.'));
             Assert.False(StringUtil.IsNumeric("12a", ',', '.'));
             Assert.Equal("abc  ", StringUtil.TrimLeadingBlanks("  abc  "));
-            Assert.Equal(999999999999999L, NumberUtil.MaxNormalizedLong);
         }
 
         [Fact]

@@ -211,8 +211,6 @@ namespace CrystalDecisions.ReportAppServer.DataDefModel
         public void set_BoolValue(string name, bool value) { this[name] = value; }
 
         public string get_StringValue(string name) { object value; return TryGetValue(name, out value) ? value as string : null; }
-
-        public bool get_BoolValue(string name) { object value; return TryGetValue(name, out value) && value is bool && (bool)value; }
     }
 }
 
@@ -221,6 +219,5 @@ namespace CrystalDecisions.ReportAppServer.Controllers
     /// <summary>A report source as the report application server hands it out.</summary>
     public interface ISCRReportSource
     {
-        string ReportName { get; }
     }
 }

@@ -87,12 +87,7 @@ namespace StandIn.WebServices
         InfoObject CreateOne(InfoObject o, CreateOptions options, Store.Account user)
         {
             m_repository.Get(o.ParentCUID);
-            if (m_repository.NameTaken(o.ParentCUID, o.Name))
-            {
-                if (options == null || !options.MatchingNameRename)
-                    throw new Fault("00204", "An object named " + o.Name + " already exists in that folder.");
-                o.Name = m_repository.UniqueName(o.ParentCUID, o.Name);
-            }
+            o.Name = m_repository.FreeName(o.ParentCUID, o.Name, options != null && options.MatchingNameRename);
             var account = o as User;
             if (account != null)
             {
@@ -135,12 +130,7 @@ namespace StandIn.WebServices
         {
             User(SessionID);
             var destination = m_repository.ResolveOne(DestinationFolderPath);
-            foreach (var source in m_repository.Resolve(SourceObjectPath))
-            {
-                if (source.CUID == destination.CUID || m_repository.Descendants(source.CUID).Contains(destination))
-                    throw new Fault("00206", "Cannot move " + source.Name + " into itself.");
-                source.ParentCUID = destination.CUID;
-            }
+            foreach (var source in m_repository.Resolve(SourceObjectPath)) m_repository.Move(source, destination);
         }
 
         public int CleanInstances(string SessionID, string SourceObjectPath, DeletionCriteria Criteria)
@@ -419,11 +409,7 @@ namespace StandIn.WebServices
             foreach (var o in objects)
             {
                 string parent = o.ParentCUID != null && newCuids.ContainsKey(o.ParentCUID) ? newCuids[o.ParentCUID] : DestinationFolderCUID;
-                if (parent == DestinationFolderCUID && m_repository.NameTaken(parent, o.Name))
-                {
-                    if (Options == null || !Options.MatchingNameRename) throw new Fault("00204", "An object named " + o.Name + " already exists in that folder.");
-                    o.Name = m_repository.UniqueName(parent, o.Name);
-                }
+                if (parent == DestinationFolderCUID) o.Name = m_repository.FreeName(parent, o.Name, Options != null && Options.MatchingNameRename);
                 o.CUID = newCuids[o.CUID];
                 o.IDSpecified = false;
                 m_repository.Add(o, parent, user.Name);

@@ -58,7 +58,7 @@ namespace StandIn.WebServices
         {
             var user = m_store.Session(session).User;
             Check(dataSourceUID, querySpecification);
-            var doc = m_documents.Create("Document " + m_store.NextId(), user.Name, null);
+            var doc = m_documents.Create("Document " + m_store.NextId(), user.Name);
             var provider = new Documents.Provider
             {
                 UID = "DP" + (doc.Providers.Count + 1),

@@ -51,7 +51,7 @@ namespace StandIn.WebServices
 
         public class Document
         {
-            public string Name, Author, Cuid;
+            public string Name, Author;
             public int Id, Version, Page = 1, ViewCursor;
             public string Report;
             public bool Closed;
@@ -62,7 +62,6 @@ namespace StandIn.WebServices
             public readonly Dictionary<string, BusinessObjects.DSWS.DataSourceParameter.DataSourceParameterValue> ParameterValues = new Dictionary<string, BusinessObjects.DSWS.DataSourceParameter.DataSourceParameterValue>();
             public string Password;
             public readonly List<string> DrillBar = new List<string>();
-            public BusinessObjects.DSWS.ReportEngine.DrillPath DrillPath;
             public BusinessObjects.DSWS.ReportEngine.TrackData TrackData;
             public string Reference { get { return "DOC" + Id + "-" + Version; } }
         }
@@ -97,9 +96,9 @@ namespace StandIn.WebServices
             return lov.Values ?? new string[0];
         }
 
-        public Document Create(string name, string author, string cuid)
+        public Document Create(string name, string author)
         {
-            var doc = new Document { Id = m_store.NextId(), Name = name, Author = author, Cuid = cuid };
+            var doc = new Document { Id = m_store.NextId(), Name = name, Author = author };
             m_byReference[doc.Reference] = doc;
             return doc;
         }
@@ -114,7 +113,7 @@ namespace StandIn.WebServices
             }
             if (reference != null && m_store.Repository.Objects.TryGetValue(reference, out var o))
             {
-                doc = Create(o.Name, o.Owner, o.CUID);
+                doc = Create(o.Name, o.Owner);
                 m_byReference[reference] = doc;
                 return doc;
             }

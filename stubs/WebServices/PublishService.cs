@@ -68,11 +68,7 @@ namespace StandIn.WebServices
         public void move(string sessionID, string objectID, string destinationUID)
         {
             m_store.Session(sessionID);
-            var source = m_repository.Get(objectID);
-            var destination = m_repository.Get(destinationUID);
-            if (source.CUID == destination.CUID || m_repository.Descendants(source.CUID).Contains(destination))
-                throw new Fault("00206", "Cannot move " + source.Name + " into itself.");
-            source.ParentCUID = destination.CUID;
+            m_repository.Move(m_repository.Get(objectID), m_repository.Get(destinationUID));
         }
     }
 }

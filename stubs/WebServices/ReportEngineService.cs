@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 using DataSourceClass = BusinessObjects.DataSource.DataSourceClass;
 using DataSourceObject = BusinessObjects.DataSource.DataSourceObject;
 using BusinessObjects.DSWS.ReportEngine;
@@ -64,7 +63,6 @@ namespace StandIn.WebServices
                         changed = true;
                         break;
                     case Drill drill:
-                        doc.DrillPath = drill.DrillPath;
                         if (drill.ModifyDrillBar?.add != null && !doc.DrillBar.Contains(drill.ModifyDrillBar.add)) doc.DrillBar.Add(drill.ModifyDrillBar.add);
                         if (drill.ModifyDrillBar?.remove != null) doc.DrillBar.Remove(drill.ModifyDrillBar.remove);
                         changed = true;
@@ -204,7 +202,7 @@ namespace StandIn.WebServices
             IEnumerable<string> found = values.Distinct();
             if (search?.Pattern != null)
             {
-                var pattern = new Regex("^" + Regex.Escape(search.Pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", search.CaseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
+                var pattern = Repository.Wildcard(search.Pattern, search.CaseSensitive);
                 found = found.Where(v => pattern.IsMatch(v));
             }
             var lov = new LOV { Header = new[] { "Value" }, SearchActivated = search?.Pattern != null };

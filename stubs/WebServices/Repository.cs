@@ -34,7 +34,7 @@ namespace StandIn.WebServices
             Seed("SystemObjects", new Folder { Name = "Servers" }, FixedCUIDs.SystemObject.SERVERS);
             Seed("SystemObjects", new Folder { Name = "Events" }, FixedCUIDs.SystemObject.EVENTS);
             Seed("AppObjects", new Folder { Name = "Universes" }, FixedCUIDs.RootFolder.UNIVERSES);
-            Add(new Server { Name = m_store.ServerName + ".CentralManagementServer", ServerName = m_store.ServerName, ServerKind = "cms", IsAlive = 1, IsAliveSpecified = true }, FixedCUIDs.SystemObject.SERVERS, null);
+            Add(new Server { Name = m_store.ServerName + ".Repository", ServerName = m_store.ServerName, ServerKind = "repository", IsAlive = 1, IsAliveSpecified = true }, FixedCUIDs.SystemObject.SERVERS, null);
         }
 
         void Seed(string area, InfoObject folder, string cuid)
@@ -169,9 +169,20 @@ namespace StandIn.WebServices
             return candidate;
         }
 
-        public bool NameTaken(string parentCuid, string name)
+        /// <summary>The name an object may take in the folder: its own, or when taken and rename is asked, a unique one; else a fault.</summary>
+        public string FreeName(string parentCuid, string name, bool rename)
         {
-            return Children(parentCuid).Any(o => o.Name == name);
+            if (!Children(parentCuid).Any(o => o.Name == name)) return name;
+            if (!rename) throw new Fault("00204", "An object named " + name + " already exists in that folder.");
+            return UniqueName(parentCuid, name);
+        }
+
+        /// <summary>Moves the object under the destination; a fault when that is the object itself or below it.</summary>
+        public void Move(InfoObject source, InfoObject destination)
+        {
+            if (source.CUID == destination.CUID || Descendants(source.CUID).Contains(destination))
+                throw new Fault("00206", "Cannot move " + source.Name + " into itself.");
+            source.ParentCUID = destination.CUID;
         }
 
         /// <summary>A copy of the object under another parent, with new IDs, its files and its descendants.</summary>
@@ -214,7 +225,13 @@ namespace StandIn.WebServices
         {
             if (string.IsNullOrEmpty(pattern)) return true;
             if (value == null) return false;
-            return Regex.IsMatch(value, "^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
+            return Wildcard(pattern, false).IsMatch(value);
+        }
+
+        /// <summary>The pattern with its * and ? wildcards as a regular expression over the whole value.</summary>
+        public static Regex Wildcard(string pattern, bool caseSensitive)
+        {
+            return new Regex("^" + Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
         }
 
         static XmlSerializer s_package;

@@ -40,7 +40,6 @@ namespace StandIn.WebServices
         readonly HttpListener m_listener = new HttpListener();
         readonly Dictionary<string, Dictionary<string, Operation>> m_services = new Dictionary<string, Dictionary<string, Operation>>();
         readonly object m_lock = new object();
-        Thread m_thread;
 
         public string BaseUrl { get; }
         public Store Store { get; }
@@ -129,8 +128,7 @@ namespace StandIn.WebServices
         {
             m_listener.Prefixes.Add(BaseUrl.Substring(0, BaseUrl.IndexOf("/dsws/", StringComparison.Ordinal) + 1));
             m_listener.Start();
-            m_thread = new Thread(Loop) { IsBackground = true };
-            m_thread.Start();
+            new Thread(Loop) { IsBackground = true }.Start();
         }
 
         void Loop()

@@ -16,7 +16,6 @@ namespace StandIn.WebServices
         {
             public string ID, Locale, TimeZone, PVLocale, Token, Serialized;
             public Account User;
-            public DateTime LastUse;
         }
 
         public string BaseUrl;
@@ -69,7 +68,6 @@ namespace StandIn.WebServices
             SessionState state;
             if (id == null || !Sessions.TryGetValue(id, out state))
                 throw new Fault("00102", "Session " + id + " is not valid or has ended.");
-            state.LastUse = DateTime.UtcNow;
             return state;
         }
 
@@ -84,7 +82,6 @@ namespace StandIn.WebServices
                 PVLocale = string.IsNullOrEmpty(locale) ? "en-US" : locale,
                 Token = "T" + Guid.NewGuid().ToString("N"),
                 Serialized = "Z" + Guid.NewGuid().ToString("N"),
-                LastUse = DateTime.UtcNow,
             };
             Sessions[state.ID] = state;
             Tokens[state.Token] = user;

@@ -30,11 +30,6 @@ namespace BusinessObjects.DSWS.BIPlatform.Desktop
         [XmlIgnore]
         public bool TypeSpecified;
 
-        public ScheduleFlagsEnum Flags;
-
-        [XmlIgnore]
-        public bool FlagsSpecified;
-
         public ScheduleStatusEnum Status;
 
         [XmlIgnore]
@@ -45,53 +40,8 @@ namespace BusinessObjects.DSWS.BIPlatform.Desktop
         [XmlIgnore]
         public bool OutcomeSpecified;
 
-        public System.DateTime BeginDate;
-
-        [XmlIgnore]
-        public bool BeginDateSpecified;
-
-        public System.DateTime EndDate;
-
-        [XmlIgnore]
-        public bool EndDateSpecified;
-
-        public int IntervalMinutes;
-
-        [XmlIgnore]
-        public bool IntervalMinutesSpecified;
-
-        public int IntervalHours;
-
-        [XmlIgnore]
-        public bool IntervalHoursSpecified;
-
-        public int IntervalDays;
-
-        [XmlIgnore]
-        public bool IntervalDaysSpecified;
-
-        public int IntervalMonths;
-
-        [XmlIgnore]
-        public bool IntervalMonthsSpecified;
-
-        [XmlArrayItem(IsNullable = false)]
-        public CalendarDay[] CalendarDays;
-
-        public Notifications Notifications;
-
         [XmlArrayItem(IsNullable = false)]
         public Destination[] Destinations;
-
-        public ServerGroupChoiceEnum ServerGroupChoice;
-
-        [XmlIgnore]
-        public bool ServerGroupChoiceSpecified;
-
-        public string ServerGroup;
-
-        [XmlAnyElement]
-        public System.Xml.XmlElement[] Any;
     }
 
     /// <summary>The files of a document, addressed by their index in Files.</summary>

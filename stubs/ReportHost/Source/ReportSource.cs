@@ -49,8 +49,6 @@ namespace StandIn.ReportHost
             this.parameters = parameters.ToList();
         }
 
-        public string ReportName { get { return reportName; } }
-
         public Hashtable GetParamPromptingInfo(PromptingRequestContext context)
         {
             var prompts = parameters.Select(MakePrompt).ToList();

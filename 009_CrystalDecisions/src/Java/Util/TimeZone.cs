@@ -14,10 +14,5 @@ namespace CrystalDecisions.Java.Util
         {
             return new TimeZone(System.TimeZoneInfo.Local);
         }
-
-        public System.TimeZoneInfo TimeZoneInfo
-        {
-            get { return zone; }
-        }
     }
 }

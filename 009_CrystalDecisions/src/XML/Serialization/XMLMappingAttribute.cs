@@ -21,11 +21,8 @@ namespace CrystalDecisions.XML.Serialization
         public XMLMappingAttribute(string name, XMLClassMappingTypes mappingType)
         {
             Name = name;
-            MappingType = mappingType;
         }
 
         public string Name { get; private set; }
-
-        public XMLClassMappingTypes MappingType { get; private set; }
     }
 }

@@ -13,15 +13,6 @@ namespace CrystalDecisions.Java.XML.SAX
         public SAXParseException(string message, ILocator locator, Exception cause)
             : base(locator == null ? message : message + " (line " + locator.LineNumber + ", column " + locator.ColumnNumber + ")", cause)
         {
-            if (locator != null)
-            {
-                LineNumber = locator.LineNumber;
-                ColumnNumber = locator.ColumnNumber;
-            }
         }
-
-        public int LineNumber { get; private set; }
-
-        public int ColumnNumber { get; private set; }
     }
 }

@@ -17,10 +17,7 @@ namespace CrystalDecisions.Java.XML.SAX
 
         public void Parse(TextReader text)
         {
-            XmlReaderSettings settings = new XmlReaderSettings();
-            settings.DtdProcessing = DtdProcessing.Prohibit;
-            settings.XmlResolver = null;
-            XmlReader reader = XmlReader.Create(text, settings);
+            XmlReader reader = XmlReader.Create(text, new XmlReaderSettings());
             IXmlLineInfo lineInfo = (IXmlLineInfo)reader;
             Locator locator = new Locator();
             contentHandler.SetDocumentLocator(locator);

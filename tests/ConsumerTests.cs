@@ -60,6 +60,10 @@ namespace DSWS.Tests
             Assert.Equal("pw", credential.Password);
             Assert.Equal("dom", credential.Domain);
             Assert.Equal("S-7", restored.ConnectionState.SessionID);
+
+            var cache = new CredentialCache();
+            cache.Add(new System.Uri("http://elsewhere/"), "Basic", new NetworkCredential("bob", "pw"));
+            formatter.Serialize(new MemoryStream(), new Session(new Connection(Url + "session") { Credentials = cache }, new ConnectionState("S-8")));
         }
     }
 }

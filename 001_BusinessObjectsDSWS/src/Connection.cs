@@ -175,7 +175,7 @@ namespace BusinessObjects.DSWS
                 // Throws if URL is null or not absolute, so serializing a connection without a
                 // valid URL fails.
                 Uri uri = new Uri(m_strURL);
-                NetworkCredential objCredentials = m_objCredentials.GetCredential(uri, authenticationType);
+                NetworkCredential objCredentials = m_objCredentials.GetCredential(uri, authenticationType) ?? new NetworkCredential();
                 info.AddValue("m_strUserName", objCredentials.UserName);
                 info.AddValue("m_strPassword", objCredentials.Password);
                 info.AddValue("m_strDomain", objCredentials.Domain);
@@ -197,7 +197,7 @@ namespace BusinessObjects.DSWS
                 info.AddValue("m_iProxyPort", proxyUri.Port);
                 // Assumes the proxy has credentials; a proxy whose Credentials is null makes this
                 // line throw.
-                NetworkCredential objProxyCredentials = m_objWebProxy.Credentials.GetCredential(uri, authenticationType);
+                NetworkCredential objProxyCredentials = m_objWebProxy.Credentials.GetCredential(uri, authenticationType) ?? new NetworkCredential();
                 info.AddValue("m_strProxyUserName", objProxyCredentials.UserName);
                 info.AddValue("m_strProxyPassword", objProxyCredentials.Password);
                 info.AddValue("m_strProxyDomain", objProxyCredentials.Domain);

@@ -73,9 +73,9 @@ namespace BusinessObjects.DSWS
       if (exception is System.Web.Services.Protocols.SoapException)
       {
         System.Web.Services.Protocols.SoapException objSoapException = (System.Web.Services.Protocols.SoapException)exception;
-        // Detail is read with no null check, so a SOAP fault that carries no detail element throws
-        // here, outside the try below.
-        string strDetail = objSoapException.Detail.InnerXml;
+        // A SOAP fault that carries no detail element is treated as having empty detail, so it is
+        // wrapped as a local error below.
+        string strDetail = (objSoapException.Detail != null) ? objSoapException.Detail.InnerXml : String.Empty;
         // A server-side error is recognised only by this literal, with this exact casing,
         // somewhere in the detail XML; any other fault detail is wrapped as a local error.
         int nIndex = strDetail.IndexOf("<DSWSException");

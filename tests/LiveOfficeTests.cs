@@ -119,6 +119,7 @@ namespace DSWS.Tests
             Assert.Equal(1033, m_office.getPreferredViewingLocale());
             m_office.setPreferredViewingLocale(1031);
             Assert.Equal(1031, m_office.getPreferredViewingLocale());
+            Assert.Throws<DSWSException>(() => m_office.setPreferredViewingLocale(9999));
         }
     }
 }

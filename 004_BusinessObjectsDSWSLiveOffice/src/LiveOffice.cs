@@ -879,6 +879,10 @@ namespace BusinessObjects.DSWS.LiveOffice
                 System.Diagnostics.Trace.WriteLineIf(Consumer.s_objTraceSwitch.TraceInfo, "Leave " + action, "LiveOffice");
                 return preferredViewLocal;
             }
+            catch (System.Web.Services.Protocols.SoapException soapExp)
+            {
+                throw PropagateAsDSWSException(soapExp, Locale, action, SessionID);
+            }
             catch (DSWSException dswsExp)
             {
                 throw PropagateAsDSWSException(dswsExp, Locale, action, SessionID);
@@ -901,6 +905,10 @@ namespace BusinessObjects.DSWS.LiveOffice
                 m_objConsumerLiveOffice.setPreferredViewingLocale(SessionID, newLocaleID);
 
                 System.Diagnostics.Trace.WriteLineIf(Consumer.s_objTraceSwitch.TraceInfo, "Leave " + action, "LiveOffice");
+            }
+            catch (System.Web.Services.Protocols.SoapException soapExp)
+            {
+                throw PropagateAsDSWSException(soapExp, Locale, action, SessionID);
             }
             catch (DSWSException dswsExp)
             {
@@ -926,6 +934,10 @@ namespace BusinessObjects.DSWS.LiveOffice
 
                 System.Diagnostics.Trace.WriteLineIf(Consumer.s_objTraceSwitch.TraceInfo, "Leave " + action, "LiveOffice");
                 return supportedLocalItemIDArray;
+            }
+            catch (System.Web.Services.Protocols.SoapException soapExp)
+            {
+                throw PropagateAsDSWSException(soapExp, Locale, action, SessionID);
             }
             catch (DSWSException dswsExp)
             {

@@ -412,6 +412,10 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 		/// </summary>
 		static private System.Object ConvertDiscretePromptValue(IPromptValue_Constants.IDiscrete discreteValue)
 		{
+			if (discreteValue.Null)
+			{
+				return null;
+			}
 			if (discreteValue is IPromptValue_Constants.IString)
 			{
 				return ((IPromptValue_Constants.IString) discreteValue).StringValue;
@@ -439,10 +443,6 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 			if (discreteValue is IPromptValue_Constants.IDateTime)
 			{
 				return ((IPromptValue_Constants.IDateTime) discreteValue).DateTimeValue;
-			}
-			if (discreteValue.Null)
-			{
-				return null;
 			}
 
 			return null;

@@ -147,6 +147,9 @@ namespace DSWS.Tests
 
             var openStart = CRPromptValue.Range.FromStartAndEndValues(null, (IPromptValue_Constants.IDiscrete)CRPromptValue.Number.FromDouble(9), false, true);
             Assert.Equal(PromptValueType.number, openStart.PromptValueType);
+
+            var column = (LOVInfoFactory.LOVInfo.DBFieldColumn)LOVInfoFactory.MakeDBFieldColumn(Guid.NewGuid(), "City", PromptValueType.stringType, true, false, "Orders", "City", 40, 1);
+            Assert.Equal(column, column.Clone(true));
         }
     }
 }

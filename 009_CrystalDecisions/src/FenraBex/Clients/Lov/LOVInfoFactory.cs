@@ -651,10 +651,12 @@ namespace CrystalDecisions.FenraBex.Clients.Lov
 				{
 					base.CopyTo(destObject, deepCopy);
 					LOVInfoFactory.LOVInfo.DBFieldColumn dbFieldColumn = (LOVInfoFactory.LOVInfo.DBFieldColumn) destObject;
-					// Base CopyTo already copied the shared column fields. Only the alias and
-					// field name are added here; length and attributes are not copied.
+					// Base CopyTo already copied the shared column fields. The alias, field
+					// name, length and attributes are added here.
 					dbFieldColumn.fieldName = fieldName;
 					dbFieldColumn.tableAlias = tableAlias;
+					dbFieldColumn.length = length;
+					dbFieldColumn.attributes = attributes;
 				}
 				
 				public override bool  HasContent(System.Object obj)

@@ -41,9 +41,16 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
 
         public IEnumerator<string> Keys
         {
-            // Casts the ResourceManager itself; this throws InvalidCastException unless bundle
-            // implements IEnumerator<string>.
-            get { return (IEnumerator<string>)bundle; }
+            get { return EnumerateKeys(); }
+        }
+
+        private IEnumerator<string> EnumerateKeys()
+        {
+            ResourceSet set = bundle.GetResourceSet(CultureInfo.CurrentUICulture, true, true);
+            if (set == null)
+                yield break;
+            foreach (System.Collections.DictionaryEntry entry in set)
+                yield return (string)entry.Key;
         }
 
         /// <summary> 
@@ -144,8 +151,8 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
         internal PromptingResources
             GetInstance(System.Globalization.CultureInfo locale)
         {
-            // Lookup order: the exact culture, then the cached en-US entry (stored under the
-            // requested culture), then a fresh load.
+            // Lookup order: the exact culture, then a fresh load, then the cached en-US entry
+            // (stored under the requested culture).
             CultureInfo desiredLocale = locale;
             PromptingResources resource = null;
             try
@@ -154,9 +161,11 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
             }
             catch (KeyNotFoundException )
             {
+                resource = LoadResources(desiredLocale);
                 try
                 {
-                    resource = resourceMap[pseudoLocLocale];
+                    if (resource == null)
+                        resource = resourceMap[pseudoLocLocale];
                 }
                 catch (KeyNotFoundException )
                 {
@@ -164,7 +173,7 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
                 }
                 if (resource != null)
                 {
-                    resourceMap.Add(desiredLocale, resource);
+                    resourceMap[desiredLocale] = resource;
                 }
             }
 

@@ -48,8 +48,17 @@ namespace CrystalDecisions.FenraBex.Common
 		{
 			get
 			{
-                return (IEnumerator<string>)this.bundle;
+                return EnumerateKeys();
 			}
+		}
+
+		private IEnumerator<string> EnumerateKeys()
+		{
+			ResourceSet set = this.bundle.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
+			if (set == null)
+				yield break;
+			foreach (System.Collections.DictionaryEntry entry in set)
+				yield return (string)entry.Key;
 		}
 
 

@@ -82,24 +82,28 @@ namespace CrystalDecisions.FenraBex.Common
 			CrystalResources resource = null;
 			try
 			{
-				// Cache lookup. If the locale is missing but the en-US entry is cached, that entry
-				// is stored under the requested locale too.
+				// Cache lookup. If the locale is missing, its resources are loaded; only if that
+				// fails and the en-US entry is cached, that entry is stored under the requested locale too.
 				resource = (CrystalResources) resourceMap[givenLocale];
 			}
 			catch (KeyNotFoundException)
 			{
-                try
+                resource = LoadResources(givenLocale);
+                if (resource == null)
                 {
-                    resource = (CrystalResources)resourceMap[pseudoLocLocale];
+                    try
+                    {
+                        resource = (CrystalResources)resourceMap[pseudoLocLocale];
+                    }
+                    catch (KeyNotFoundException)
+                    {
+                        resource = null;
+                    }
+                    if (resource != null)
+                    {
+                        resourceMap.Add(givenLocale, resource);
+                    }
                 }
-                catch (KeyNotFoundException)
-                {
-                    resource = null;
-                }
-				if (resource != null)
-				{
-				    resourceMap.Add(givenLocale, resource);
-				}
 			} // catch
 
 			// Nothing is cached yet, or there is no fallback, so the resources are loaded now;

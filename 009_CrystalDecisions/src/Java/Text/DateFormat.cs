@@ -175,12 +175,12 @@ namespace CrystalDecisions.Java.Text
 			return false;
 		}
 		/// <summary>
-		/// NumberStyles.AllowThousands allows no sign and no decimal point. For example, "1,234"
-		/// parses as 1234, while "-5" or "1.5" throws FormatException.
+		/// NumberStyles.Float with AllowThousands allows a sign, a decimal point, an exponent and
+		/// thousands separators. For example, "1,234" parses as 1234, and "-5" or "1.5" parse too.
 		/// </summary>
 		public object Parse(string numStr)
 		{
-			return (double.Parse(numStr, NumberStyles.AllowThousands, internal_ci));
+			return (double.Parse(numStr, NumberStyles.Float | NumberStyles.AllowThousands, internal_ci));
 		}
 	}
 

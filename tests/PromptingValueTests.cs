@@ -93,6 +93,7 @@ namespace DSWS.Tests
             Assert.Equal("Invalid valueIndex", bad.Message);
             Assert.Equal("CRSDK00001497", bad.RootCauseIdentifier);
             Assert.Equal("An argument is not valid.", bad.LocalizedMessage);
+            Assert.Same(ReportSDKError.serverInternal, new ReportSDKException(ReportSDKError._serverInternal, "down").SDKError);
         }
 
         [Fact]

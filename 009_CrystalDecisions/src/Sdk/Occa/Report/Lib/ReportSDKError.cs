@@ -774,7 +774,7 @@ namespace CrystalDecisions.Sdk.Occa.Report.Lib
             case _channelNotReady:
                 return channelNotReady;
             case _serverInternal:
-                return intern;
+                return serverInternal;
             case _connectServer:
                 return connectServer;
             case _exceedAgentLimit:
@@ -820,6 +820,8 @@ namespace CrystalDecisions.Sdk.Occa.Report.Lib
                 return cannotModifyDirectPrerequisites;
             case _invalidSubreportName:
                 return invalidSubreportName;
+            case _serverChangePrintOptionsFailed:
+                return serverChangePrintOptionsFailed;
             case _invalidSecurityRights:
                 return invalidSecurityRights;
             case _userSecurityHashMismatch:
@@ -1093,10 +1095,8 @@ namespace CrystalDecisions.Sdk.Occa.Report.Lib
                 return "serverNotFound";
             case _channelNotReady:
                 return "channelNotReady";
-            // This code has its own constant but prints the same text as _internal, so the two
-            // cannot be told apart by their strings.
             case _serverInternal:
-                return "internal";
+                return "serverInternal";
             case _connectServer:
                 return "connectServer";
             case _exceedAgentLimit:
@@ -1142,6 +1142,8 @@ namespace CrystalDecisions.Sdk.Occa.Report.Lib
                 return "cannotModifyDirectPrerequisites";
             case _invalidSubreportName:
                 return "invalidSubreportName";
+            case _serverChangePrintOptionsFailed:
+                return "serverChangePrintOptionsFailed";
             case _invalidSecurityRights:
                 return "invalidSecurityRights";
             case _userSecurityHashMismatch:

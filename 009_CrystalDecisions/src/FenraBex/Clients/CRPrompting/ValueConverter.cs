@@ -163,8 +163,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 		{
 			// The display text is always built as a string value, whatever the type of the value
 			// itself; a null display string gives a null display value.
-			IPromptValue_Constants.IDiscrete val_Renamed = CRPromptValue.FromDiscreteFormulaValuesAndAncestors(GetNonMemberFormulaValue(valueType, iValueString), GetNonMemberFormulaValue(PromptValueType.stringType, iDisplayValueString), ancestors, isMember);
-			return val_Renamed;
+			return CRPromptValue.FromDiscreteFormulaValuesAndAncestors(GetNonMemberFormulaValue(valueType, iValueString), GetNonMemberFormulaValue(PromptValueType.stringType, iDisplayValueString), ancestors, isMember);
 		}
 
 		/// <summary>
@@ -462,7 +461,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 		{
 			CrystalDecisions.FenraBex.Common.Value.ValueType valueType = GetValueType(fieldValueType);
 
-			IPromptValue_Constants.IPromptValueList value_Renamed = new PromptValueList();
+			IPromptValue_Constants.IPromptValueList promptValues = new PromptValueList();
 			// A list flagged as having no value gives an empty prompt list, just as a null list
 			// does.
 			if (paramValues != null && !paramValues.IsNoValue)
@@ -483,10 +482,10 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 
 						promptValue = CRPromptValue.FromDiscreteFormulaValuesAndAncestors(CRPromptValue.GetFlatNonMemberFormulaValue(promptValue), StringValue.FromString(description), ((IPromptValue_Constants.IDiscrete) promptValue).Ancestors, false);
 					}
-					value_Renamed.Add(promptValue);
+					promptValues.Add(promptValue);
 				}
 			}
-			return value_Renamed;
+			return promptValues;
 		}
 
 		/// <summary>

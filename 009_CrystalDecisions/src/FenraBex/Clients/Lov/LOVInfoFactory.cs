@@ -195,15 +195,15 @@ namespace CrystalDecisions.FenraBex.Clients.Lov
 
                 public virtual System.Object CreateMember(System.String eleName, CrystalDecisions.Java.XML.SAX.IAttributes attrs, CrystalDecisions.XML.Serialization.XMLSerializationContext ctxt, System.Collections.Generic.IDictionary<object, object> objState, System.Boolean[] loaded)
                 {
-                    System.Object value_Renamed = CrystalDecisions.XML.Serialization.ClassFactory.CreateObject(attrs, ctxt, loaded);
+                    System.Object member = CrystalDecisions.XML.Serialization.ClassFactory.CreateObject(attrs, ctxt, loaded);
                     if (eleName.Equals(XML_ROW_VALUE))
                     {
                         // Only elements named value are added. A null result is skipped, so the
                         // row then has fewer entries than were written.
-                        if (value_Renamed != null)
-                            Add((IPromptValue_Constants.IDiscrete)value_Renamed);
+                        if (member != null)
+                            Add((IPromptValue_Constants.IDiscrete)member);
                     }
-                    return value_Renamed;
+                    return member;
                 }
 
                 public virtual void EndElement(System.String eleName, System.Collections.Generic.IDictionary<object, object> objState)
@@ -1085,22 +1085,22 @@ namespace CrystalDecisions.FenraBex.Clients.Lov
 
 			public virtual System.Object CreateMember(System.String eleName, CrystalDecisions.Java.XML.SAX.IAttributes attrs, CrystalDecisions.XML.Serialization.XMLSerializationContext ctxt, System.Collections.Generic.IDictionary<object, object> objState, System.Boolean[] loaded)
 			{
-				System.Object value_Renamed = CrystalDecisions.XML.Serialization.ClassFactory.CreateObject(attrs, ctxt, loaded);
+				System.Object member = CrystalDecisions.XML.Serialization.ClassFactory.CreateObject(attrs, ctxt, loaded);
 				// Each serialized column and sort is written under the repeated element name
 				// Columns or Sorts, so every element read back is appended. Order in the file is
 				// the list order, and the column positions are what ValueIndex and the sort
 				// indexes refer to.
 				if (eleName.Equals(XML_LOV_SORTS))
 				{
-					if (value_Renamed != null)
-						sorts.Add((ILOVInfo_Constants.ISort) value_Renamed);
+					if (member != null)
+						sorts.Add((ILOVInfo_Constants.ISort) member);
 				}
 				else if (eleName.Equals(XML_LOV_COLUMNS))
 				{
-					if (value_Renamed != null)
-						columns.Add((ILOVInfo_Constants.IColumn) value_Renamed);
+					if (member != null)
+						columns.Add((ILOVInfo_Constants.IColumn) member);
 				}
-				return value_Renamed;
+				return member;
 			}
 
 			public virtual void EndElement(System.String eleName, System.Collections.Generic.IDictionary<object, object> objState)

@@ -421,15 +421,15 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
 			}
 			if (discreteValue is IPromptValue_Constants.INumber)
 			{
-				return (double) ((IPromptValue_Constants.INumber) discreteValue).NumberValue;
+				return ((IPromptValue_Constants.INumber) discreteValue).NumberValue;
 			}
 			if (discreteValue is IPromptValue_Constants.ICurrency)
 			{
-				return (double) ((IPromptValue_Constants.ICurrency) discreteValue).CurrencyValue;
+				return ((IPromptValue_Constants.ICurrency) discreteValue).CurrencyValue;
 			}
 			if (discreteValue is IPromptValue_Constants.IBoolean)
 			{
-				return ((IPromptValue_Constants.IBoolean) discreteValue).BooleanValue != false;
+				return ((IPromptValue_Constants.IBoolean) discreteValue).BooleanValue;
 			}
 			if (discreteValue is IPromptValue_Constants.IDate)
 			{

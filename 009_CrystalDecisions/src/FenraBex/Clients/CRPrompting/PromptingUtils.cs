@@ -62,7 +62,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
             // serialization helpers below.
             if (serializedPromptingInfo == null || serializedPromptingInfo.Length == 0)
             {
-                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002467", -2147215357, "Invalid Prompting InfoProvider");
+                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002467", CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKError._internal, "Invalid Prompting InfoProvider");
             }
             CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptInfo_Constants.IPromptingInfo promptingInfo = (CrystalDecisions.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptInfo_Constants.IPromptingInfo)CreateObjectFromSerializedObjectString(serializedPromptingInfo);
             // The "RSParameterValues" entry may be absent. GetPromptValueMapFromParameters then
@@ -343,7 +343,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
             }
             catch (System.IO.IOException)
             {
-                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002465", -2147215357, "Failed To Serialize object");
+                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002465", CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKError._internal, "Failed To Serialize object");
             }
 
             return textWriter.ToString();
@@ -359,7 +359,7 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
             }
             catch (System.Exception)
             {
-                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002466", -2147215357, "Failed To create object from serialized object string");
+                throw new CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKException("CRSDK00002466", CrystalDecisions.Sdk.Occa.Report.Lib.ReportSDKError._internal, "Failed To create object from serialized object string");
             }
             finally
             {

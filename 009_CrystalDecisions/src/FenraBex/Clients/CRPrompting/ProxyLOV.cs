@@ -51,11 +51,11 @@ namespace CrystalDecisions.FenraBex.Clients.CRPrompting
                 // Only these two COM error codes get their own exception types; any other failure,
                 // COM or not, becomes a generic FetchLOVException that keeps the original
                 // exception as its inner cause.
-                if (x is COMException && ((x as COMException).ErrorCode == -2147217378))
+                if (x is COMException && ((x as COMException).ErrorCode == CrystalDecisions.FenraBex.Clients.Prompting.Exceptions.PromptingCOMHRESULT.ERROR_JRC_ExceededDslLovMaxSize))
                 {
                     throw new CrystalDecisions.FenraBex.Clients.Prompting.Exceptions.PromptingException.ExceededDslLovMaxSizeException(x);
                 }
-                else if (x is COMException && ((x as COMException).ErrorCode == -2147217377))
+                else if (x is COMException && ((x as COMException).ErrorCode == CrystalDecisions.FenraBex.Clients.Prompting.Exceptions.PromptingCOMHRESULT.ERROR_JRC_DslLov))
                 {
                     throw new CrystalDecisions.FenraBex.Clients.Prompting.Exceptions.PromptingException.DslLovException(x);
                 }

@@ -855,10 +855,10 @@ namespace BusinessObjects.DSWS.LiveOffice
                         }
                         objGZIS.Close();
 
-                        byte[] decordedData = decompressedData.toByteArray();
+                        byte[] decodedData = decompressedData.toByteArray();
                         // If no array comes back, Result keeps the compressed Base64 text.
-                        if (decordedData != null)
-                            objResults[i].Result = System.Text.Encoding.UTF8.GetString(decordedData);
+                        if (decodedData != null)
+                            objResults[i].Result = System.Text.Encoding.UTF8.GetString(decodedData);
                     }
                 }
             }

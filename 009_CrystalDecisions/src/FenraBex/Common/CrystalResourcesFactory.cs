@@ -83,7 +83,8 @@ namespace CrystalDecisions.FenraBex.Common
 			try
 			{
 				// Cache lookup. If the locale is missing, its resources are loaded; only if that
-				// fails and the en-US entry is cached, that entry is stored under the requested locale too.
+				// fails and the en-US entry is cached, that entry is stored under the requested
+				// locale too.
 				resource = (CrystalResources) resourceMap[givenLocale];
 			}
 			catch (KeyNotFoundException)

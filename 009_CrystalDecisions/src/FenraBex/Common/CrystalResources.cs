@@ -48,13 +48,16 @@ namespace CrystalDecisions.FenraBex.Common
 		{
 			get
 			{
-                return EnumerateKeys();
+                return EnumerateKeys(this.bundle);
 			}
 		}
 
-		private IEnumerator<string> EnumerateKeys()
+		/// <summary>
+		/// The keys of the bundle's resources for the current UI culture.
+		/// </summary>
+		internal static IEnumerator<string> EnumerateKeys(ResourceManager bundle)
 		{
-			ResourceSet set = this.bundle.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
+			ResourceSet set = bundle.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
 			if (set == null)
 				yield break;
 			foreach (System.Collections.DictionaryEntry entry in set)

@@ -41,16 +41,7 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
 
         public IEnumerator<string> Keys
         {
-            get { return EnumerateKeys(); }
-        }
-
-        private IEnumerator<string> EnumerateKeys()
-        {
-            ResourceSet set = bundle.GetResourceSet(CultureInfo.CurrentUICulture, true, true);
-            if (set == null)
-                yield break;
-            foreach (System.Collections.DictionaryEntry entry in set)
-                yield return (string)entry.Key;
+            get { return CrystalDecisions.FenraBex.Common.CrystalResources.EnumerateKeys(bundle); }
         }
 
         /// <summary> 

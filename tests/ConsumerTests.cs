@@ -64,6 +64,13 @@ namespace DSWS.Tests
             var cache = new CredentialCache();
             cache.Add(new System.Uri("http://elsewhere/"), "Basic", new NetworkCredential("bob", "pw"));
             formatter.Serialize(new MemoryStream(), new Session(new Connection(Url + "session") { Credentials = cache }, new ConnectionState("S-8")));
+
+            stream = new MemoryStream();
+            formatter.Serialize(stream, new Session(new Connection(Url + "session") { Credentials = CredentialCache.DefaultCredentials, Proxy = new WebProxy("localhost", 3128) }, new ConnectionState("S-9")));
+            stream.Position = 0;
+            var byDefault = ((Session)formatter.Deserialize(stream)).Connection;
+            Assert.Same(CredentialCache.DefaultCredentials, byDefault.Credentials);
+            Assert.Equal(new System.Uri("http://localhost:3128/"), ((WebProxy)byDefault.Proxy).Address);
         }
     }
 }

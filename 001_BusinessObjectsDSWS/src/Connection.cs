@@ -46,7 +46,10 @@ namespace BusinessObjects.DSWS
                 string strPassword = info.GetString("m_strPassword");
                 string strDomain = info.GetString("m_strDomain");
                 NetworkCredential objCredentials = new NetworkCredential(strUserName, strPassword, strDomain);
-                Credentials = objCredentials;
+                // The default credentials are written with empty user name, password and domain,
+                // so those come back as the default credentials.
+                bool isDefault = strUserName.Length == 0 && strPassword.Length == 0 && strDomain.Length == 0;
+                Credentials = isDefault ? CredentialCache.DefaultCredentials : objCredentials;
             }
 
             if (isProxyCredentialsAvailable)
@@ -195,9 +198,8 @@ namespace BusinessObjects.DSWS
                 Uri proxyUri = m_objWebProxy.GetProxy(uri);
                 info.AddValue("m_strProxyHost", proxyUri.Host);
                 info.AddValue("m_iProxyPort", proxyUri.Port);
-                // Assumes the proxy has credentials; a proxy whose Credentials is null makes this
-                // line throw.
-                NetworkCredential objProxyCredentials = m_objWebProxy.Credentials.GetCredential(uri, authenticationType) ?? new NetworkCredential();
+                // A proxy without credentials is written with empty ones.
+                NetworkCredential objProxyCredentials = m_objWebProxy.Credentials?.GetCredential(uri, authenticationType) ?? new NetworkCredential();
                 info.AddValue("m_strProxyUserName", objProxyCredentials.UserName);
                 info.AddValue("m_strProxyPassword", objProxyCredentials.Password);
                 info.AddValue("m_strProxyDomain", objProxyCredentials.Domain);

@@ -47,6 +47,9 @@ namespace DSWS.Tests
             var date = new DateTime(2027, 3, 4);
             var fromDate = FormulaValueUtil.GetFormulaValueFromJavaObject(ValueType.date, date);
             Assert.Equal(date, FormulaValueUtil.GetJavaObjectFromFormulaValue(fromDate, ValueType.date, null));
+            var calendar = CrystalDecisions.Java.Util.Calendar.GetInstance();
+            calendar.SetTimeInMillis(15552000000L);
+            Assert.Equal(1970, calendar.Get(CrystalDecisions.Java.Util.Calendar.YEAR));
         }
 
         [Fact]

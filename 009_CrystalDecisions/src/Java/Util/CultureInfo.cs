@@ -76,12 +76,11 @@ namespace CrystalDecisions.Java.Util
 		}
 
 		/// <summary>
-		/// The argument is used as .NET ticks (100 ns units since year 1), not as Java epoch
-		/// milliseconds. For example, 10000 gives 0001-01-01 00:00:00.001.
+		/// The argument is Java epoch milliseconds; the date is held in the machine's local time.
 		/// </summary>
 		public void SetTimeInMillis(long millis)
 		{
-            internal_dt = new DateTime(millis);
+            internal_dt = DateTimeOffset.FromUnixTimeMilliseconds(millis).LocalDateTime;
 		}
 
 		public DateTime GetTime()

@@ -97,6 +97,10 @@ namespace DSWS.Tests
             Assert.Equal("CRSDK00001497", bad.RootCauseIdentifier);
             Assert.Equal("An argument is not valid.", bad.LocalizedMessage);
             Assert.Same(ReportSDKError.serverInternal, new ReportSDKException(ReportSDKError._serverInternal, "down").SDKError);
+
+            var french = new CultureInfo("fr-FR");
+            Assert.Equal("Bonjour", new CrystalResourcesFactory("DSWS.Tests.Messages", GetType().Assembly).GetInstance(french).LoadString("Greeting"));
+            Assert.Equal("Bonjour", new PromptingResourcesFactory("DSWS.Tests.Messages", GetType().Assembly).GetLocalizedMessage(french, "Greeting", null));
         }
 
         [Fact]

@@ -15,12 +15,14 @@ namespace CrystalDecisions.FenraBex.Common
 		/// Default constructor for CrystalResources.
 		/// </summary>
 		/// <param name="bundle">The resource manager used to load the resources.</param>
-		protected internal CrystalResources(ResourceManager bundle)
+		/// <param name="locale">The culture whose strings are loaded.</param>
+		protected internal CrystalResources(ResourceManager bundle, System.Globalization.CultureInfo locale)
 		{
 			
 			messageMap = new Dictionary<string, CrystalDecisions.Java.Text.MessageFormat>();
 			
 			this.bundle = bundle;
+			this.locale = locale;
 		}
 
 		
@@ -35,7 +37,7 @@ namespace CrystalDecisions.FenraBex.Common
 			{
                 // A key that is absent usually makes GetString return null rather than throw; only
                 // a missing manifest falls back to the key.
-                return this.bundle.GetString(key);
+                return this.bundle.GetString(key, this.locale);
 			}
 			catch (MissingManifestResourceException)
 			{
@@ -48,16 +50,16 @@ namespace CrystalDecisions.FenraBex.Common
 		{
 			get
 			{
-                return EnumerateKeys(this.bundle);
+                return EnumerateKeys(this.bundle, this.locale);
 			}
 		}
 
 		/// <summary>
-		/// The keys of the bundle's resources for the current UI culture.
+		/// The keys of the bundle's resources for the given culture.
 		/// </summary>
-		internal static IEnumerator<string> EnumerateKeys(ResourceManager bundle)
+		internal static IEnumerator<string> EnumerateKeys(ResourceManager bundle, System.Globalization.CultureInfo locale)
 		{
-			ResourceSet set = bundle.GetResourceSet(System.Globalization.CultureInfo.CurrentUICulture, true, true);
+			ResourceSet set = bundle.GetResourceSet(locale, true, true);
 			if (set == null)
 				yield break;
 			foreach (System.Collections.DictionaryEntry entry in set)
@@ -126,6 +128,7 @@ namespace CrystalDecisions.FenraBex.Common
 
 
 		private System.Resources.ResourceManager bundle;
+		private System.Globalization.CultureInfo locale;
         private IDictionary<string, CrystalDecisions.Java.Text.MessageFormat> messageMap;
 
     }//class CrystalResources

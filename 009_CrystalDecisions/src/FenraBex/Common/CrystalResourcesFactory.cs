@@ -128,9 +128,8 @@ namespace CrystalDecisions.FenraBex.Common
 
 			try
 			{
-                // With an explicit assembly, one ResourceManager is built for bundleName.
-                // ResourceManager resolves the culture itself at lookup time, so the locale is not
-                // passed here.
+                // With an explicit assembly, one ResourceManager is built for bundleName. The
+                // locale is given at lookup time, so it is not passed here.
                 if (resourceLoader != null)
                 {
                     rsrcBundle = new ResourceManager(bundleName, this.resourceLoader);
@@ -173,7 +172,7 @@ namespace CrystalDecisions.FenraBex.Common
                 }
                 else
                 {
-                    resource = new CrystalResources(rsrcBundle);
+                    resource = new CrystalResources(rsrcBundle, rsrcBundleKey);
                     this.resourceMap.Add(rsrcBundleKey, resource);
                     if (this.resourceMap.ContainsKey(locale)) this.resourceMap.Remove(locale);
                     this.resourceMap.Add(locale, resource);

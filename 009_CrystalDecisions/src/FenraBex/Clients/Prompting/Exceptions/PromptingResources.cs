@@ -19,10 +19,12 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
         }
 
         private ResourceManager bundle;
+        private CultureInfo locale;
 
-        protected internal PromptingResources(ResourceManager bundle)
+        protected internal PromptingResources(ResourceManager bundle, CultureInfo locale)
         {
             this.bundle = bundle;
+            this.locale = locale;
         }
 
         public string LoadString(string key)
@@ -31,7 +33,7 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
             {
                 // Only MissingManifestResourceException is caught; if GetString returns null for
                 // an unknown key, LoadMessage turns that into the key.
-                return bundle.GetString(key);
+                return bundle.GetString(key, locale);
             }
             catch (MissingManifestResourceException )
             {
@@ -41,7 +43,7 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
 
         public IEnumerator<string> Keys
         {
-            get { return CrystalDecisions.FenraBex.Common.CrystalResources.EnumerateKeys(bundle); }
+            get { return CrystalDecisions.FenraBex.Common.CrystalResources.EnumerateKeys(bundle, locale); }
         }
 
         /// <summary> 
@@ -201,8 +203,8 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
             CultureInfo resourceManagerLocale = locale;
             try
             {
-                // An explicit assembly ignores the locale; the ResourceManager picks the culture
-                // itself later.
+                // An explicit assembly is not tied to the locale; the culture is given at lookup
+                // time.
                 if (resourceLoader != null)
                 {
                     resourceManager = new ResourceManager(bundleName, resourceLoader);
@@ -245,7 +247,7 @@ namespace CrystalDecisions.FenraBex.Clients.Prompting.Exceptions
                 }
                 else
                 {
-                    resource = new PromptingResources(resourceManager);
+                    resource = new PromptingResources(resourceManager, resourceManagerLocale);
                     // Registers under the loaded culture and then under the requested one; when
                     // both are equal, the Remove before the second Add avoids a duplicate-key
                     // exception.
